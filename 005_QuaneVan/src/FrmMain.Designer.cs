@@ -146,6 +146,7 @@ namespace QuaneVan
             this.grdResx.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dataGridResx_ColumnAdded);
             this.grdResx.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridResx_RowsAdded);
             this.grdResx.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridResx_RowsRemoved);
+            this.grdResx.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grdResx_DataError);
             this.grdResx.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridResx_UserAddedRow);
             this.grdResx.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridResx_UserDeletedRow);
             this.grdResx.DragDrop += new System.Windows.Forms.DragEventHandler(this.grdResx_DragDrop);

@@ -788,7 +788,7 @@ namespace QuaneVan
                 //search to left
                 if (grdResx.CurrentCell.ColumnIndex > 0)
                 {
-                    for (int i = (grdResx.CurrentCell.ColumnIndex - 1); i > 0; i--)
+                    for (int i = (grdResx.CurrentCell.ColumnIndex - 1); i >= 0; i--)
                     {
                         if (grdResx.Rows[grdResx.CurrentCell.RowIndex].Cells[i].Value != null)//just so we don't get any NullRefEx
                         {
@@ -934,9 +934,9 @@ namespace QuaneVan
         /// </summary>
         private void CreateUndo()
         {
-            // This keeps the table object bound at this moment, without copying it. Undo later
-            // binds a copy of this object.
-            undoData = (DataTable)grdResx.DataSource;
+            // This keeps a copy of the table bound at this moment, so the jobs that change that
+            // table in place do not reach it. Undo later binds a copy of this copy.
+            undoData = ((DataTable)grdResx.DataSource).Copy();
         }
 
         /// <summary>
@@ -1163,10 +1163,10 @@ namespace QuaneVan
                         case Enums.Format.Csv:
                             additional = Singleton<CsvMngr>.Instance.ReadCsv(frmLoadAdditional.CsvFileInfo.Path);
                             break;
-                        case Enums.Format.ResxFile:
+                        case Enums.Format.Resx:
                             additional = ResxMngr.Instance.LoadResxData(frmLoadAdditional.ResxFileInfo.Path);
                             break;
-                        case Enums.Format.XmlFile:
+                        case Enums.Format.Xml:
                             additional = XmlMngr.Instance.ReadXml(frmLoadAdditional.XmlFileInfo.Path);
                             break;
                     }
@@ -1626,7 +1626,7 @@ namespace QuaneVan
         private void loadMenuItem_Click(object sender, EventArgs e)
         {   
             FrmLoad frm = new FrmLoad();
-            frm.Mode = Enums.LoadModes.FullData;
+            frm.Mode = Enums.LoadModes.Data;
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The current data, undo and load info are cleared before the new source is even
@@ -1640,7 +1640,7 @@ namespace QuaneVan
                         loadInfo = frm.ResxGroupInfo;
                         lastLoadedInfo = loadInfo;
                         break;
-                    case Enums.Format.ResxFile:
+                    case Enums.Format.Resx:
                         loadInfo = frm.ResxFileInfo;
 
                         // convert the resxfiledata to resxgroupdata to maintain overall mechanism
@@ -1670,7 +1670,7 @@ namespace QuaneVan
                         loadInfo = frm.ResourceGroupInfo;
                         lastLoadedInfo = loadInfo;
                         break;
-                    case Enums.Format.ResourceFile:
+                    case Enums.Format.Resource:
                         loadInfo = frm.ResourceFileInfo;
 
                         // convert the resourcefiledata to resourcegroupdata to maintain overall mechanism
@@ -1695,7 +1695,7 @@ namespace QuaneVan
                         loadInfo = frm.CsvFileInfo;
                         lastLoadedInfo = loadInfo;
                         break;
-                    case Enums.Format.XmlFile:
+                    case Enums.Format.Xml:
                         loadInfo = frm.XmlFileInfo;
                         lastLoadedInfo = loadInfo;
                         break;
@@ -1778,7 +1778,7 @@ namespace QuaneVan
             {
                 // The filters are read from the filter file path and matched against the "File"
                 // column. The table is passed by ref and may be replaced.
-                Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref toBeLoaded, out filteredData, Properties.Settings.Default.FilterFilePath, "File");
+                Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref toBeLoaded, ref filteredData, Properties.Settings.Default.FilterFilePath, "File");
             }
 
             // The result is null when a manager returned null, and the completed handler reports
@@ -1893,7 +1893,7 @@ namespace QuaneVan
                     case Enums.Format.Csv:
                         saveInfo = frmSave.CsvFileData;
                         break;
-                    case Enums.Format.XmlFile:
+                    case Enums.Format.Xml:
                         saveInfo = frmSave.XmlFileData;
                         break;
                     case Enums.Format.AndroidGroup:
@@ -2566,7 +2566,7 @@ namespace QuaneVan
             // to get back the unfiltered data.
             string filters = (enableFiltersToolStripMenuItem.Checked) ? Properties.Settings.Default.FilterFilePath : string.Empty;
             DataTable originalData = (DataTable)grdResx.DataSource;
-            Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref originalData, out filteredData, filters, "File");
+            Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref originalData, ref filteredData, filters, "File");
 
             // Any bound table marks the data as changed after filters are toggled.
             bool dataEmpty = grdResx.DataSource == null;
@@ -2593,7 +2593,7 @@ namespace QuaneVan
                     case Enums.Format.ResxGroup:
                         loadInfo = frm.ResxGroupInfo;
                         break;
-                    case Enums.Format.ResxFile:
+                    case Enums.Format.Resx:
                         loadInfo = frm.ResxFileInfo;
 
                         // convert the resxfiledata to resxgroupdata to maintain overall mechanism
@@ -2616,7 +2616,7 @@ namespace QuaneVan
                     case Enums.Format.ResourceGroup:
                         loadInfo = frm.ResourceGroupInfo;
                         break;
-                    case Enums.Format.ResourceFile:
+                    case Enums.Format.Resource:
                         loadInfo = frm.ResourceFileInfo;
 
                         // convert the resourcefiledata to resourcegroupdata to maintain overall mechanism
@@ -2639,7 +2639,7 @@ namespace QuaneVan
                     case Enums.Format.Csv:
                         loadInfo = frm.CsvFileInfo;
                         break;
-                    case Enums.Format.XmlFile:
+                    case Enums.Format.Xml:
                         loadInfo = frm.XmlFileInfo;
                         break;
                 }
@@ -2697,7 +2697,7 @@ namespace QuaneVan
             {
                 // load unfiltered data
                 patchedData = (DataTable)grdResx.DataSource;
-                Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref patchedData, out filteredData, string.Empty, "File");
+                Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref patchedData, ref filteredData, string.Empty, "File");
 
                 // apply patch
                 List<string> ids = new List<string>();
@@ -2725,7 +2725,7 @@ namespace QuaneVan
                     // before stay hidden.
                     if (enableFiltersToolStripMenuItem.Checked)
                     {
-                        Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref patchedData, out filteredData, Properties.Settings.Default.FilterFilePath, "File");
+                        Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref patchedData, ref filteredData, Properties.Settings.Default.FilterFilePath, "File");
                     }
                 }
             }

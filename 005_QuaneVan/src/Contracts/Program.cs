@@ -49,7 +49,7 @@ namespace QuaneVan.Contracts {
                             MessageBox.Show("We are sorry but the application's license info file appears to be corrupt or it cannot be modified. The file can be restored by re-installing the application. If the application was registered please enter the serial again after re-install.", Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         } else {
 
-                            if ((!bypass) && (regDataEx.Email.Equals("register@quanevan.com", StringComparison.InvariantCultureIgnoreCase))) {
+                            if ((!bypass) && (regDataEx.Email.Equals(Constants.TrialEmailAddress, StringComparison.InvariantCultureIgnoreCase))) {
                                 // The trial lasts 31 days from the registration date; Days
                                 // truncates, and Math.Max keeps an expired trial at 0 rather than
                                 // negative.

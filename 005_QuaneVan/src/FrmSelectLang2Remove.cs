@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using QuaneVan.Utils;
+using QuaneVan.Utils.FileData;
+
+namespace QuaneVan
+{
+    // PLACEHOLDER: compiles only; replaced by the real form.
+    public class FrmSelectLang2Remove : Form
+    {
+        public DataTable DataSource { get; set; }
+        public List<string> SelectedLanguages { get; set; }
+    }
+}
