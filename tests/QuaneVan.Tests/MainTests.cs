@@ -1,0 +1,65 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QuaneVan.Tests
+{
+    /// <summary>
+    /// Jobs of the main window that need no dialog of their own: the plug-in and Undo.
+    /// </summary>
+    public class MainTests
+    {
+        internal static DataTable Table(params string[] defaultAndGerman)
+        {
+            var table = new DataTable("Data");
+            table.Columns.Add("Nr", typeof(int));
+            foreach (var name in new[] { "Directory", "File", "Key", "Default value", "de" })
+            {
+                table.Columns.Add(name);
+            }
+            for (int i = 0; i < defaultAndGerman.Length; i += 2)
+            {
+                table.Rows.Add(i / 2 + 1, ".", "Strings.resx", "Key" + i, defaultAndGerman[i], defaultAndGerman[i + 1]);
+            }
+            table.AcceptChanges();
+            return table;
+        }
+
+        [Fact]
+        public void RedundantValuesPluginRemovesRowsWhoseCulturesEqualTheDefault()
+        {
+            using (var frm = Ui.OpenMain())
+            {
+                var plugins = Ui.Get<ToolStripMenuItem>(frm, "pluginsToolStripMenuItem");
+                var item = plugins.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Remove redundant items");
+                Ui.Bind(frm, Table("Same", "Same", "Save", "Speichern", "", ""));
+
+                Ui.AnswerMessage(DialogResult.Yes);
+                frm.GetType().GetMethod("PluginMenuItems_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { item, EventArgs.Empty });
+                Ui.Pump(frm);
+
+                Assert.Equal(new[] { "Save", "" }, Ui.Data(frm).Rows.Cast<DataRow>().Select(r => r["Default value"].ToString()));
+                Assert.True(Ui.Get<ToolStripMenuItem>(frm, "undoToolStripMenuItem").Enabled);
+            }
+        }
+
+        [Fact]
+        public void UndoAfterRemoveEmptyRowsGivesBackTheTableAsItWas()
+        {
+            using (var frm = Ui.OpenMain())
+            {
+                Ui.Bind(frm, Table("Save", "Speichern", "", " "));
+
+                Ui.AnswerMessage(DialogResult.Yes);
+                Ui.Click(frm, "removeEmptyRowsMenuItem_Click");
+                Assert.Equal(1, Ui.Data(frm).Rows.Count);
+
+                Ui.Click(frm, "undoToolStripMenuItem_Click");
+                Assert.Equal(2, Ui.Data(frm).Rows.Count);
+            }
+        }
+    }
+}
