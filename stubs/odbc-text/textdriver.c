@@ -271,26 +271,11 @@ SQLRETURN SQL_API SQLExecDirect(SQLHSTMT hst, SQLCHAR *sql, SQLINTEGER sqllen)
 SQLRETURN SQL_API SQLNumResultCols(SQLHSTMT h, SQLSMALLINT *n) { *n = ((Handle *)h)->ncol; return SQL_SUCCESS; }
 SQLRETURN SQL_API SQLRowCount(SQLHSTMT h, SQLLEN *n) { *n = -1; return SQL_SUCCESS; }
 SQLRETURN SQL_API SQLMoreResults(SQLHSTMT h) { return SQL_NO_DATA; }
-SQLRETURN SQL_API SQLCloseCursor(SQLHSTMT h) { unload(h); return SQL_SUCCESS; }
 SQLRETURN SQL_API SQLFreeStmt(SQLHSTMT h, SQLUSMALLINT option) { if (option == SQL_CLOSE) unload(h); return SQL_SUCCESS; }
-SQLRETURN SQL_API SQLCancel(SQLHSTMT h) { return SQL_SUCCESS; }
 
 static SQLRETURN badcol(Handle *st, SQLUSMALLINT col)
 {
     return col < 1 || col > st->ncol ? fail(st, "07009", "Invalid column number", NULL) : SQL_SUCCESS;
-}
-
-SQLRETURN SQL_API SQLDescribeCol(SQLHSTMT hst, SQLUSMALLINT col, SQLCHAR *name, SQLSMALLINT max, SQLSMALLINT *len,
-                                 SQLSMALLINT *type, SQLULEN *size, SQLSMALLINT *digits, SQLSMALLINT *nullable)
-{
-    Handle *st = hst;
-    if (badcol(st, col)) return SQL_ERROR;
-    copystr(st->names[col - 1], name, max, len);
-    if (type) *type = st->isint[col - 1] ? SQL_INTEGER : SQL_WVARCHAR;
-    if (size) *size = st->width[col - 1];
-    if (digits) *digits = 0;
-    if (nullable) *nullable = SQL_NULLABLE;
-    return SQL_SUCCESS;
 }
 
 SQLRETURN SQL_API SQLColAttribute(SQLHSTMT hst, SQLUSMALLINT col, SQLUSMALLINT field, SQLPOINTER str,
