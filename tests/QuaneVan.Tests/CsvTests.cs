@@ -33,6 +33,8 @@ namespace QuaneVan.Tests
         [Fact]
         public void SavedCsvLoadsTheSameRowsForEverySeparator()
         {
+            // One file saved again with each separator, as the Save dialog keeps its path.
+            var file = Path.Combine(NewDir(), "data.csv");
             foreach (var sep in Enums.CvsSeparators)
             {
                 var table = new DataTable();
@@ -41,7 +43,6 @@ namespace QuaneVan.Tests
                 table.Columns.Add("de");
                 table.Rows.Add(1, "title", "Grüße" + sep + " \"Welt\"");
                 table.Rows.Add(2, "two\r\nlines", "");
-                var file = Path.Combine(NewDir(), "data.csv");
 
                 Assert.True(CsvMngr.Instance.SaveCsv(table, file, sep, true, 0));
                 var read = CsvMngr.Instance.ReadCsv(file);

@@ -83,8 +83,8 @@ namespace QuaneVan.Business.Managers
 
         /// <summary>
         /// The text driver reads schema.ini from the CSV's folder, one "[file name]" section per
-        /// file. An existing section is left untouched, so a later save with another separator or
-        /// header setting does not change it.
+        /// file. An existing section is replaced, so a later save with another separator or
+        /// header setting is read back with that setting.
         /// </summary>
         public bool CreateOrUpdateSchemaFile(string schemaPath, string csvFileName, string separator, bool includeHeader, int maxScanRows)
         {
@@ -93,30 +93,28 @@ namespace QuaneVan.Business.Managers
                 var schemaFile = Path.Combine(schemaPath, "schema.ini");
                 if (File.Exists(schemaFile))
                 {
-                    var found = false;
-                    using (var sr = new StreamReader(schemaFile))
+                    var expectedIni = "[" + csvFileName + "]";
+                    var lines = File.ReadAllLines(schemaFile).ToList();
+                    // The match is exact and case-sensitive after trimming. The file's old section,
+                    // with the blank line before it, is dropped up to the next section, so the one
+                    // appended below tells how the file was saved this time.
+                    var start = lines.FindIndex(l => l.Trim().Equals(expectedIni));
+                    if (start >= 0)
                     {
-                        var expectedIni = "[" + csvFileName + "]";
-                        while (!sr.EndOfStream && !found)
+                        var end = lines.FindIndex(start + 1, l => l.TrimStart().StartsWith("["));
+                        if (start > 0 && lines[start - 1].Trim().Length == 0)
                         {
-                            var currentLine = sr.ReadLine();
-                            // The match is exact and case-sensitive after trimming, so a section
-                            // with different casing counts as missing and gets appended again.
-                            if (currentLine.Trim().Equals(expectedIni))
-                            {
-                                found = true;
-                            }
+                            start--;
                         }
+                        lines.RemoveRange(start, (end < 0 ? lines.Count : end) - start);
+                        File.WriteAllLines(schemaFile, lines);
                     }
 
-                    if (!found)
+                    using (var sw = new StreamWriter(schemaFile, true))
                     {
-                        using (var sw = new StreamWriter(schemaFile, true))
-                        {
-                            // The true flag inserts a blank line so the new section does not run
-                            // into the previous file's last line.
-                            InsertSchemaInfo(sw, csvFileName, separator, includeHeader, true, maxScanRows);
-                        }
+                        // The true flag inserts a blank line so the new section does not run
+                        // into the previous file's last line.
+                        InsertSchemaInfo(sw, csvFileName, separator, includeHeader, true, maxScanRows);
                     }
                 }
                 else
