@@ -208,6 +208,9 @@ namespace QuaneVan
             DataTable dataTable = (DataTable)grdResx.DataSource;
             // The untouched copy serves both as the restore point on failure and as the undo data
             // on success.
+            // Rows deleted in the grid leave the table first, as Copy default value does,
+            // so the job never reads a deleted row.
+            dataTable.AcceptChanges();
             DataTable oldData = dataTable.Copy();
             // The grid is unbound while the plugin changes the table, so the grid does not react
             // to each change.
@@ -2033,6 +2036,9 @@ namespace QuaneVan
                     // not react to changes made from another thread.
                     grdResx.DataSource = null;
 
+                    // Rows deleted in the grid leave the table first, as Copy default value does,
+                    // so the job never reads a deleted row.
+                    dataTable.AcceptChanges();
                     bgWorkerMain.DoWork += Event_RemoveEmptyRows;
                     bgWorkerMain.RunWorkerCompleted += Event_RemovedEmptyRows;
                     bgWorkerMain.ProgressChanged += ProgressChanged;
@@ -2095,6 +2101,9 @@ namespace QuaneVan
                     // finishes. Only one job can use it at a time, because Busy blocks starting
                     // another.
                     tempTable = (DataTable)grdResx.DataSource;
+                    // Rows deleted in the grid leave the table first, as Copy default value does,
+                    // so the job never reads a deleted row.
+                    tempTable.AcceptChanges();
                     grdResx.DataSource = null;
 
                     bgWorkerMain.DoWork += Event_RemoveFile;
@@ -2191,6 +2200,9 @@ namespace QuaneVan
 
                         SetStatus("Removing keys...", Properties.Resources.RemoveKey, false);
                         tempTable = (DataTable)grdResx.DataSource;
+                        // Rows deleted in the grid leave the table first, as Copy default value does,
+                        // so the job never reads a deleted row.
+                        tempTable.AcceptChanges();
                         grdResx.DataSource = null;
 
                         bgWorkerMain.DoWork += Event_RemoveKeys;

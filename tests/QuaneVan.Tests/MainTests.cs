@@ -61,5 +61,51 @@ namespace QuaneVan.Tests
                 Assert.Equal(2, Ui.Data(frm).Rows.Count);
             }
         }
+    
+        [Fact]
+        public void RemoveEmptyRowsWorksWhileFiltersHideAFile()
+        {
+            using (var frm = Ui.OpenMain())
+            {
+                var table = Table("Save", "Speichern", "", "");
+                table.Rows[0]["File"] = "Hidden.resx";
+                Ui.Bind(frm, table);
+                QuaneVan.Utils.Singleton<QuaneVan.Business.Managers.DataMngr>.Instance.SaveFilters("Filters.xml", new System.Collections.Generic.List<string> { "Hidden.resx" });
+                Ui.Click(frm, "enableFiltersToolStripMenuItem_Click");
+
+                Ui.AnswerMessage(DialogResult.Yes);
+                Ui.Click(frm, "removeEmptyRowsMenuItem_Click");
+                Assert.Equal(0, Ui.Data(frm).Rows.Count);
+
+                Ui.Click(frm, "enableFiltersToolStripMenuItem_Click");
+                Assert.Equal("Hidden.resx", Ui.Data(frm).Rows[0]["File"]);
+            }
+        }
+    
+        [Fact]
+        public void GridNumbersAnAddedRowOnAndJobsPassADeletedRow()
+        {
+            using (var frm = Ui.OpenMain())
+            {
+                var grid = Ui.Grid(frm);
+                Ui.Bind(frm, Table("Save", "Speichern", "Open", "Offnen"));
+
+                // The user types into the new-row line: the grid adds a row, then raises UserAddedRow.
+                Ui.Data(frm).Rows.Add(null, ".", "Strings.resx", "New");
+                Ui.Pump(frm);
+                frm.GetType().GetMethod("dataGridResx_UserAddedRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { grid, new DataGridViewRowEventArgs(grid.Rows[grid.NewRowIndex]) });
+                Assert.Equal(3, grid.Rows[2].Cells["Nr"].Value);
+
+                grid.CurrentCell = grid.Rows[0].Cells["Key"];
+                grid.Rows[0].Selected = true;
+                grid.GetType().GetMethod("ProcessDeleteKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Delete });
+                Ui.Pump(frm);
+                // The deleted row stays in the table marked Deleted; Remove empty rows must pass it.
+                Ui.AnswerMessage(DialogResult.Yes);
+                Ui.Click(frm, "removeEmptyRowsMenuItem_Click");
+                Assert.Equal(new[] { "Open" }, Ui.Data(frm).Rows.Cast<DataRow>().Select(r => r["Default value"].ToString()));
+            }
+        }
     }
 }

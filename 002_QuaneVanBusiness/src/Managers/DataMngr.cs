@@ -212,8 +212,9 @@ namespace QuaneVan.Business.Managers
 
         /// <summary>
         /// Matching rows move from the source table to a clone: imported with their state, then
-        /// marked Deleted in the source. They stay in the source until AcceptChanges. Matching is
-        /// exact and case-sensitive on the column's text.
+        /// marked Deleted in the source. The source accepts its changes before and after, so neither
+        /// this loop nor the jobs that read every row of it meet a deleted one. Matching is exact and case-sensitive on
+        /// the column's text.
         /// </summary>
         public static bool FilterData(ref DataTable dataTable2Filter, out DataTable filteredValuesTable, List<string> filters, string filterAfterColumnName)
         {
@@ -227,6 +228,7 @@ namespace QuaneVan.Business.Managers
             try
             {
                 filteredValuesTable = dataTable2Filter.Clone();
+                dataTable2Filter.AcceptChanges();
 
                 int rowCount = dataTable2Filter.Rows.Count;
 
@@ -240,6 +242,7 @@ namespace QuaneVan.Business.Managers
                         dataTable2Filter.Rows[i].Delete();
                     }
                 }
+                dataTable2Filter.AcceptChanges();
                 return true;
             }
             catch (Exception e)
