@@ -9,6 +9,18 @@ namespace QuaneVan.Business.Managers
         public DataTable LoadAllResxData(string dir, bool recursive) { return null; }
         public DataTable LoadResxData(string path) { return null; }
         public bool SaveResxGroup(DataTable table, string dir) { return false; }
-        public string GetKey(string key) { return key; }
+
+        /// <summary>
+        /// Strips a plural marker at the end ("apples[one]" gives "apples"), so that every
+        /// quantity of a plural counts as one key. Any other key comes back as it is.
+        /// </summary>
+        public string GetKey(string key)
+        {
+            if (key != null && key.EndsWith("]") && key.LastIndexOf('[') > 0)
+            {
+                return key.Substring(0, key.LastIndexOf('['));
+            }
+            return key;
+        }
     }
 }
