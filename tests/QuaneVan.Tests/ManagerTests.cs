@@ -31,21 +31,24 @@ namespace QuaneVan.Tests
             return Path.Combine(new[] { dir, "in" }.Concat(parts).ToArray());
         }
 
-        private static void Write(string path, IResourceWriter writer, params string[] keysAndValues)
+        private static void Write(string path, IResourceWriter writer, params object[] keysAndValues)
         {
             using (writer)
             {
                 for (int i = 0; i < keysAndValues.Length; i += 2)
                 {
-                    writer.AddResource(keysAndValues[i], keysAndValues[i + 1]);
+                    writer.AddResource((string)keysAndValues[i], keysAndValues[i + 1]);
                 }
             }
         }
 
-        /// <summary>Strings.resx with its de and fr-FR files, Form1.Designer.resx, sub/Other.resx.</summary>
+        /// <summary>
+        /// Strings.resx (with a number and a reference to a missing icon, which are not strings) with
+        /// its de and fr-FR files, Form1.Designer.resx, sub/Other.resx.
+        /// </summary>
         private void WriteResxGroup()
         {
-            Write(In("Strings.resx"), new ResXResourceWriter(In("Strings.resx")), "a", "A", "b", "B");
+            Write(In("Strings.resx"), new ResXResourceWriter(In("Strings.resx")), "a", "A", "n", 5, "icon", new ResXFileRef("Missing.ico", "System.Drawing.Icon, System.Drawing"), "b", "B");
             Write(In("Strings.de.resx"), new ResXResourceWriter(In("Strings.de.resx")), "a", "A-de");
             Write(In("Strings.fr-FR.resx"), new ResXResourceWriter(In("Strings.fr-FR.resx")), "b", "B-fr", "c", "C-fr");
             Write(In("Form1.Designer.resx"), new ResXResourceWriter(In("Form1.Designer.resx")), "t", "T");
@@ -90,7 +93,7 @@ namespace QuaneVan.Tests
         [Fact]
         public void ResourceGroupLoadsAndSavesBack()
         {
-            Write(In("Strings.resources"), new ResourceWriter(In("Strings.resources")), "a", "A", "b", "B");
+            Write(In("Strings.resources"), new ResourceWriter(In("Strings.resources")), "a", "A", "u", new Uri("http://x"), "b", "B");
             Write(In("Strings.de.resources"), new ResourceWriter(In("Strings.de.resources")), "a", "A-de");
             Write(In("sub", "Other.resources"), new ResourceWriter(In("sub", "Other.resources")), "o", "O");
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Resources;
@@ -68,11 +67,16 @@ namespace QuaneVan.Business.Managers
                     var entries = new Dictionary<string, string>();
                     using (var reader = new ResourceReader(path))
                     {
-                        foreach (DictionaryEntry entry in reader)
+                        // The type is asked first, so that other objects are never deserialized.
+                        var entry = reader.GetEnumerator();
+                        while (entry.MoveNext())
                         {
-                            if (entry.Value is string)
+                            string type;
+                            byte[] data;
+                            reader.GetResourceData((string)entry.Key, out type, out data);
+                            if (type == "ResourceTypeCode.String")
                             {
-                                entries[entry.Key.ToString()] = (string)entry.Value;
+                                entries[(string)entry.Key] = (string)entry.Value;
                             }
                         }
                     }
