@@ -145,7 +145,7 @@ namespace QuaneVan.Business.Managers
         internal static void Save(DataTable table, string dir, Func<string, string, string> fileOf, Action<string, List<KeyValuePair<string, string>>> write)
         {
             var columns = new List<string> { Enums.DataColumn.DefaultValue };
-            columns.AddRange(table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => !fixedColumns.Contains(n)));
+            columns.AddRange(table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => !fixedColumns.Contains(n, StringComparer.OrdinalIgnoreCase)));
 
             foreach (var group in table.Rows.Cast<DataRow>().GroupBy(r => new { Directory = r[Enums.DataColumn.Directory].ToString(), File = r[Enums.DataColumn.File].ToString() }))
             {

@@ -32,7 +32,8 @@ namespace QuaneVan.Business.Managers
         }
 
         /// <summary>
-        /// Writes the base file and one culture file per culture column under dir + Directory.
+        /// Writes the base file and one culture file per culture column under dir + Directory;
+        /// a file that would hold no entries is not written. Only the table's strings are written.
         /// </summary>
         public bool SaveResxGroup(DataTable table, string dir)
         {
