@@ -136,6 +136,9 @@ namespace QuaneVan.Tests
             Assert.True(Singleton<AndroidManager>.Instance.SaveAndroidGroup(table, Path.Combine(dir, "out")));
             Assert.True(File.Exists(Path.Combine(dir, "out", "values-fr-rFR", "strings.xml")));
             Assert.Equal(Rows(table), Rows(Singleton<AndroidManager>.Instance.LoadAllAndroidTextResourceXml(Path.Combine(dir, "out"), false)));
+            // Saved as another format, the files take that format's extension.
+            Assert.True(ResxMngr.Instance.SaveResxGroup(table, Path.Combine(dir, "resx")));
+            Assert.Equal(Rows(table).Replace("strings.xml", "strings.resx"), Rows(ResxMngr.Instance.LoadAllResxData(Path.Combine(dir, "resx"), false)));
         }
 
         [Fact]

@@ -13,12 +13,11 @@ namespace QuaneVan.Business.Managers
     {
         private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
-        private const string StringsFile = "strings.xml";
-
         /// <summary>
         /// Loads each folder holding values/strings.xml (default) and values-de/strings.xml,
-        /// values-fr-rFR/strings.xml (cultures de, fr-FR). Other values-* folders (values-land,
-        /// values-v21) are left out. A plurals entry gives one key "name[quantity]" per item.
+        /// values-fr-rFR/strings.xml (cultures de, fr-FR); other .xml files of these folders load
+        /// the same way (one with no strings gives no rows). Other values-* folders (values-land, values-v21) are left out. A plurals entry
+        /// gives one key "name[quantity]" per item.
         /// Returns null on any failure.
         /// </summary>
         public DataTable LoadAllAndroidTextResourceXml(string dir, bool recursive)
@@ -32,13 +31,16 @@ namespace QuaneVan.Business.Managers
                 }
 
                 var groups = new SortedDictionary<string, Dictionary<string, string>>(StringComparer.Ordinal);
-                foreach (var folder in folders.Where(f => File.Exists(Path.Combine(f, StringsFile))))
+                foreach (var folder in folders)
                 {
                     var name = FileMngr.Instance.ExtractFileName(folder);
                     var column = name == "values" ? Enums.DataColumn.DefaultValue : name.Substring(name.IndexOf('-') + 1).Replace("-r", "-");
                     if (column == Enums.DataColumn.DefaultValue || GroupTable.IsCulture(column))
                     {
-                        GroupTable.AddToGroup(groups, Path.Combine(FileMngr.Instance.ExtractFileDir(folder), StringsFile), column, Path.Combine(folder, StringsFile));
+                        foreach (var path in FileMngr.Instance.GetFileList("*.xml", folder, false))
+                        {
+                            GroupTable.AddToGroup(groups, Path.Combine(FileMngr.Instance.ExtractFileDir(folder), FileMngr.Instance.ExtractFileName(path)), column, path);
+                        }
                     }
                 }
 
@@ -123,12 +125,13 @@ namespace QuaneVan.Business.Managers
         }
 
         /// <summary>
-        /// "values/strings.xml" for the default column, "values-fr-rFR/strings.xml" for "fr-FR".
+        /// "values/strings.xml" for the default column, "values-fr-rFR/strings.xml" for "fr-FR";
+        /// a table loaded from another format gives "values/Strings.xml" for "Strings.resx".
         /// </summary>
         private static string FolderFileName(string file, string column)
         {
             var folder = column == Enums.DataColumn.DefaultValue ? "values" : "values-" + column.Replace("-", "-r");
-            return Path.Combine(folder, file);
+            return Path.Combine(folder, FileMngr.Instance.ExtractNameFromFilename(file) + ".xml");
         }
     }
 }

@@ -160,15 +160,13 @@ namespace QuaneVan.Business.Managers
         }
 
         /// <summary>
-        /// "Strings.resx" for the default column, "Strings.de.resx" for the culture "de".
+        /// "Strings.resx" for the default column, "Strings.de.resx" for the culture "de". The
+        /// extension is the format's own, so a table loaded from another format is saved as this one.
         /// </summary>
-        internal static string CultureFileName(string file, string column)
+        internal static string CultureFileName(string file, string column, string extension)
         {
-            if (column == Enums.DataColumn.DefaultValue)
-            {
-                return file;
-            }
-            return FileMngr.Instance.ExtractNameFromFilename(file) + "." + column + FileMngr.Instance.ExtractFileExtension(file);
+            var name = FileMngr.Instance.ExtractNameFromFilename(file);
+            return column == Enums.DataColumn.DefaultValue ? name + extension : name + "." + column + extension;
         }
     }
 }

@@ -35,7 +35,7 @@ namespace QuaneVan.Business.Managers
         {
             try
             {
-                GroupTable.Save(table, dir, GroupTable.CultureFileName, (path, entries) =>
+                GroupTable.Save(table, dir, (file, column) => GroupTable.CultureFileName(file, column, ".resources"), (path, entries) =>
                 {
                     using (var writer = new ResourceWriter(path))
                     {

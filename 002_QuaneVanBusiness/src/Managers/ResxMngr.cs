@@ -39,7 +39,7 @@ namespace QuaneVan.Business.Managers
         {
             try
             {
-                GroupTable.Save(table, dir, GroupTable.CultureFileName, (path, entries) =>
+                GroupTable.Save(table, dir, (file, column) => GroupTable.CultureFileName(file, column, ".resx"), (path, entries) =>
                 {
                     // Mono's ResXResourceWriter fails on a file with no entries; no file loads
                     // back the same, and an old one would keep entries the table no longer has.
