@@ -146,7 +146,6 @@ namespace QuaneVan
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Select";
-            this.Load += new System.EventHandler(this.FrmSelectItems_Load);
             this.Shown += new System.EventHandler(this.FrmSelectItems_Shown);
             this.gbFilters.ResumeLayout(false);
             this.gbFilters.PerformLayout();

@@ -103,11 +103,13 @@ namespace QuaneVan
         #region Events
 
         /// <summary>
-        /// Fills the grid with the choices, sorted by their columns from left to right.
+        /// Fills the grid with the choices, sorted by their columns from left to right, once the
+        /// dialog is visible, as FrmSelectLang2Add does. The first row, which the grid selects
+        /// when it is filled, is unselected again, so only rows the user picks are chosen.
         /// </summary>
         /// <param name="sender">sender.</param>
         /// <param name="e">EventArgs.</param>
-        private void FrmSelectItems_Load(object sender, EventArgs e)
+        private void FrmSelectItems_Shown(object sender, EventArgs e)
         {
             var dataView = new DataView(this.LoadItems());
             var sortColumns = new List<string>();
@@ -118,16 +120,8 @@ namespace QuaneVan
 
             dataView.Sort = string.Join(", ", sortColumns);
             this.grdItems.DataSource = dataView;
-        }
-
-        /// <summary>
-        /// The grid selects its first row when it is filled; that row is unselected again, so
-        /// only rows the user picks are chosen.
-        /// </summary>
-        /// <param name="sender">sender.</param>
-        /// <param name="e">EventArgs.</param>
-        private void FrmSelectItems_Shown(object sender, EventArgs e)
-        {
+            // Mono sizes the columns to their headers only when they are created.
+            this.grdItems.AutoResizeColumns();
             this.grdItems.ClearSelection();
             this.UpdateValues();
         }
@@ -150,6 +144,7 @@ namespace QuaneVan
         private void txtNameFilter_TextChanged(object sender, EventArgs e)
         {
             this.Filter();
+            // The refilled grid selects its first row again.
             this.grdItems.ClearSelection();
             this.UpdateValues();
         }

@@ -14,9 +14,6 @@ namespace QuaneVan
             // 
             // FrmSelectLang2Remove
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 462);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FrmSelectLang2Remove";
             this.Text = "Select languages to remove";
