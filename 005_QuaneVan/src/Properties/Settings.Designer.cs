@@ -181,6 +181,78 @@ namespace QuaneVan.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string FrmLoad_ResxPath {
+            get {
+                return ((string)(this["FrmLoad_ResxPath"]));
+            }
+            set {
+                this["FrmLoad_ResxPath"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string FrmLoad_ResourceGroupDir {
+            get {
+                return ((string)(this["FrmLoad_ResourceGroupDir"]));
+            }
+            set {
+                this["FrmLoad_ResourceGroupDir"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string FrmLoad_ResourcePath {
+            get {
+                return ((string)(this["FrmLoad_ResourcePath"]));
+            }
+            set {
+                this["FrmLoad_ResourcePath"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string FrmLoad_XmlPath {
+            get {
+                return ((string)(this["FrmLoad_XmlPath"]));
+            }
+            set {
+                this["FrmLoad_XmlPath"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string FrmLoad_AndroidGroupDir {
+            get {
+                return ((string)(this["FrmLoad_AndroidGroupDir"]));
+            }
+            set {
+                this["FrmLoad_AndroidGroupDir"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string FrmLoad_BlackberryGroupDir {
+            get {
+                return ((string)(this["FrmLoad_BlackberryGroupDir"]));
+            }
+            set {
+                this["FrmLoad_BlackberryGroupDir"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string FrmSave_ResxGroupDir {
             get {
                 return ((string)(this["FrmSave_ResxGroupDir"]));
