@@ -1,6 +1,8 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Resources;
 using System.Windows.Forms;
 using QuaneVan.Business.Managers;
 using QuaneVan.Utils;
@@ -12,8 +14,68 @@ namespace QuaneVan.Tests
     /// FrmLoad, FrmFind, FrmFilters and FrmCopyDefaultValueOptions, answered as a user would,
     /// through the FrmMain jobs that open them.
     /// </summary>
-    public class DialogTests
+    public class DialogTests : IDisposable
     {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "qv-dialogs-" + Guid.NewGuid().ToString("N"));
+
+        public DialogTests()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "data"));
+            Directory.CreateDirectory(Path.Combine(dir, "patch"));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        private static void WriteResx(string path, params string[] keysAndValues)
+        {
+            using (var writer = new ResXResourceWriter(path))
+            {
+                for (int i = 0; i < keysAndValues.Length; i += 2)
+                {
+                    writer.AddResource(keysAndValues[i], keysAndValues[i + 1]);
+                }
+            }
+        }
+
+        /// <summary>Opens the load job, checks the format's radio button, fills its box and clicks Load.</summary>
+        private static void Load(FrmMain frm, string handler, string radio, string box, string path)
+        {
+            Ui.Answer<FrmLoad>(d =>
+            {
+                Ui.Get<RadioButton>(d, radio).Checked = true;
+                Ui.Get<TextBox>(d, box).Text = path;
+                Ui.Get<Button>(d, "btnLoad").PerformClick();
+            });
+            Ui.Click(frm, handler);
+        }
+
+        [Fact]
+        public void EachLoadModeLoadsAFormatItOffers()
+        {
+            WriteResx(Path.Combine(dir, "data", "Strings.resx"), "a", "A", "b", "B");
+            WriteResx(Path.Combine(dir, "data", "Strings.de.resx"), "a", "A-de");
+            WriteResx(Path.Combine(dir, "patch", "Strings.resx"), "b", "B");
+            WriteResx(Path.Combine(dir, "patch", "Strings.de.resx"), "b", "B-de");
+            using (var frm = Ui.OpenMain())
+            {
+                Load(frm, "loadMenuItem_Click", "rbResxGroup", "txtResxGroupDir", Path.Combine(dir, "data"));
+                Assert.Equal("A-de", Ui.Data(frm).Select("Key = 'a'").Single()["de"]);
+                Assert.Equal(2, Ui.Data(frm).Rows.Count);
+
+                Load(frm, "loadPatchToolStripMenuItem_Click", "rbResx", "txtResxFileName", Path.Combine(dir, "patch", "Strings.resx"));
+                Assert.Equal("B-de", Ui.Data(frm).Select("Key = 'b'").Single()["de"]);
+
+                string xml = Path.Combine(dir, "table.xml");
+                Assert.True(XmlMngr.Instance.SaveXml(Ui.Data(frm), xml));
+                Load(frm, "loadAdditionalMenuItem_Click", "rbXml", "txtXmlFileName", xml);
+                Assert.Equal(2, Ui.Data(frm).Select("Key = 'b' AND de = 'B-de'").Length);
+                Assert.Equal(4, Ui.Data(frm).Rows.Count);
+            }
+        }
+
         private static DataTable Table()
         {
             var t = new DataTable("QuaneVan");
