@@ -160,7 +160,7 @@ namespace QuaneVan
 
             // A stored choice the mode does not offer falls back to the Resx group.
             if ((this.rbResourceGroup.Checked && !this.rbResourceGroup.Enabled) || (this.rbResource.Checked && !this.rbResource.Enabled)
-                || (this.rbAndroidGroup.Checked && !this.rbAndroidGroup.Enabled) || this.rbBlackberryGroup.Checked)
+                || (this.rbAndroidGroup.Checked && !this.rbAndroidGroup.Enabled))
             {
                 this.rbResxGroup.Checked = true;
             }
@@ -196,7 +196,7 @@ namespace QuaneVan
             this.txtAndroidGroupDir.Text = Properties.Settings.Default.FrmLoad_AndroidGroupDir;
             this.txtBlackberryGroupDir.Text = Properties.Settings.Default.FrmLoad_BlackberryGroupDir;
 
-            // The numbers 0 to 7 must stay in step with SaveForm. Any other value selects the Resx group.
+            // The numbers 0 to 6 must stay in step with SaveForm. Any other value selects the Resx group.
             switch (Properties.Settings.Default.FrmLoad_RbIndex)
             {
                 default:
