@@ -145,7 +145,7 @@ namespace QuaneVan.Business.Managers
         internal static void Save(DataTable table, string dir, Func<string, string, string> fileOf, Action<string, List<KeyValuePair<string, string>>> write)
         {
             var columns = new List<string> { Enums.DataColumn.DefaultValue };
-            columns.AddRange(table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => !fixedColumns.Contains(n)));
+            columns.AddRange(table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => !fixedColumns.Contains(n, StringComparer.OrdinalIgnoreCase)));
 
             foreach (var group in table.Rows.Cast<DataRow>().GroupBy(r => new { Directory = r[Enums.DataColumn.Directory].ToString(), File = r[Enums.DataColumn.File].ToString() }))
             {
@@ -160,15 +160,13 @@ namespace QuaneVan.Business.Managers
         }
 
         /// <summary>
-        /// "Strings.resx" for the default column, "Strings.de.resx" for the culture "de".
+        /// "Strings.resx" for the default column, "Strings.de.resx" for the culture "de". The
+        /// extension is the format's own, so a table loaded from another format is saved as this one.
         /// </summary>
-        internal static string CultureFileName(string file, string column)
+        internal static string CultureFileName(string file, string column, string extension)
         {
-            if (column == Enums.DataColumn.DefaultValue)
-            {
-                return file;
-            }
-            return FileMngr.Instance.ExtractNameFromFilename(file) + "." + column + FileMngr.Instance.ExtractFileExtension(file);
+            var name = FileMngr.Instance.ExtractNameFromFilename(file);
+            return column == Enums.DataColumn.DefaultValue ? name + extension : name + "." + column + extension;
         }
     }
 }

@@ -32,13 +32,14 @@ namespace QuaneVan.Business.Managers
         }
 
         /// <summary>
-        /// Writes the base file and one culture file per culture column under dir + Directory.
+        /// Writes the base file and one culture file per culture column under dir + Directory;
+        /// a file that would hold no entries is not written. Only the table's strings are written.
         /// </summary>
         public bool SaveResxGroup(DataTable table, string dir)
         {
             try
             {
-                GroupTable.Save(table, dir, GroupTable.CultureFileName, (path, entries) =>
+                GroupTable.Save(table, dir, (file, column) => GroupTable.CultureFileName(file, column, ".resx"), (path, entries) =>
                 {
                     // Mono's ResXResourceWriter fails on a file with no entries; no file loads
                     // back the same, and an old one would keep entries the table no longer has.
