@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Text;
 using System.Windows.Forms;
 
 namespace QuaneVan
@@ -57,7 +56,7 @@ namespace QuaneVan
                 var filters = new List<string>();
                 foreach (DataColumn column in dataView.Table.Columns)
                 {
-                    filters.Add(string.Format("([{0}] LIKE '%{1}%')", column.ColumnName, EscapeLikeValue(this.txtNameFilter.Text)));
+                    filters.Add(string.Format("([{0}] LIKE '%{1}%')", column.ColumnName, FrmSelectLang2Add.EscapeLikeValue(this.txtNameFilter.Text)));
                 }
 
                 dataView.RowFilter = string.Join(" OR ", filters);
@@ -66,38 +65,6 @@ namespace QuaneVan
             {
                 dataView.RowFilter = string.Empty;
             }
-        }
-
-        /// <summary>
-        /// Escapes text for a DataView LIKE pattern: a quote is doubled, and brackets and the
-        /// wildcards * and % are wrapped in brackets so they match literally. For example, a'b%
-        /// becomes a''b[%].
-        /// </summary>
-        /// <param name="value">The text to match.</param>
-        /// <returns>The escaped text.</returns>
-        private static string EscapeLikeValue(string value)
-        {
-            var builder = new StringBuilder(value.Length);
-            foreach (char c in value)
-            {
-                switch (c)
-                {
-                    case '\'':
-                        builder.Append("''");
-                        break;
-                    case '[':
-                    case ']':
-                    case '*':
-                    case '%':
-                        builder.Append('[').Append(c).Append(']');
-                        break;
-                    default:
-                        builder.Append(c);
-                        break;
-                }
-            }
-
-            return builder.ToString();
         }
 
         #region Events

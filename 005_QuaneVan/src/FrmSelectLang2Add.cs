@@ -149,7 +149,7 @@ namespace QuaneVan
         /// wildcards * and % are wrapped in brackets so they match literally. For example, a'b%
         /// becomes a''b[%].
         /// </summary>
-        private static string EscapeLikeValue(string value)
+        internal static string EscapeLikeValue(string value)
         {
             var builder = new StringBuilder(value.Length);
             foreach (char c in value)
