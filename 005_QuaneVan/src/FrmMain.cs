@@ -2578,7 +2578,11 @@ namespace QuaneVan
             // to get back the unfiltered data.
             string filters = (enableFiltersToolStripMenuItem.Checked) ? Properties.Settings.Default.FilterFilePath : string.Empty;
             DataTable originalData = (DataTable)grdResx.DataSource;
+            // The grid is unbound while rows move between the tables, as the other jobs do, so it
+            // does not keep a current cell on a row that the filters take away.
+            grdResx.DataSource = null;
             Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref originalData, ref filteredData, filters, "File");
+            grdResx.DataSource = originalData;
 
             // Any bound table marks the data as changed after filters are toggled.
             bool dataEmpty = grdResx.DataSource == null;

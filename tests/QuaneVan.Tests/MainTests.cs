@@ -67,9 +67,11 @@ namespace QuaneVan.Tests
         {
             using (var frm = Ui.OpenMain())
             {
-                var table = Table("Save", "Speichern", "", "");
-                table.Rows[0]["File"] = "Hidden.resx";
+                var table = Table("", "", "Save", "Speichern");
+                table.Rows[1]["File"] = "Hidden.resx";
                 Ui.Bind(frm, table);
+                // The current cell stands on the row the filters take away.
+                Ui.Grid(frm).CurrentCell = Ui.Grid(frm).Rows[1].Cells["Key"];
                 QuaneVan.Utils.Singleton<QuaneVan.Business.Managers.DataMngr>.Instance.SaveFilters("Filters.xml", new System.Collections.Generic.List<string> { "Hidden.resx" });
                 Ui.Click(frm, "enableFiltersToolStripMenuItem_Click");
 
