@@ -208,13 +208,13 @@ namespace QuaneVan
             DataTable dataTable = (DataTable)grdResx.DataSource;
             // The untouched copy serves both as the restore point on failure and as the undo data
             // on success.
-            // Rows deleted in the grid leave the table first, as Copy default value does,
-            // so the job never reads a deleted row.
-            dataTable.AcceptChanges();
             DataTable oldData = dataTable.Copy();
             // The grid is unbound while the plugin changes the table, so the grid does not react
             // to each change.
             grdResx.DataSource = null;
+            // Rows deleted in the grid leave the table first, as Copy default value does,
+            // so the job never reads a deleted row.
+            dataTable.AcceptChanges();
 
             int nrRemoved;
             // An empty result string means success; any other text is the error message shown to
@@ -2101,10 +2101,10 @@ namespace QuaneVan
                     // finishes. Only one job can use it at a time, because Busy blocks starting
                     // another.
                     tempTable = (DataTable)grdResx.DataSource;
+                    grdResx.DataSource = null;
                     // Rows deleted in the grid leave the table first, as Copy default value does,
                     // so the job never reads a deleted row.
                     tempTable.AcceptChanges();
-                    grdResx.DataSource = null;
 
                     bgWorkerMain.DoWork += Event_RemoveFile;
                     bgWorkerMain.RunWorkerCompleted += Event_RemovedFile;
@@ -2200,10 +2200,10 @@ namespace QuaneVan
 
                         SetStatus("Removing keys...", Properties.Resources.RemoveKey, false);
                         tempTable = (DataTable)grdResx.DataSource;
+                        grdResx.DataSource = null;
                         // Rows deleted in the grid leave the table first, as Copy default value does,
                         // so the job never reads a deleted row.
                         tempTable.AcceptChanges();
-                        grdResx.DataSource = null;
 
                         bgWorkerMain.DoWork += Event_RemoveKeys;
                         bgWorkerMain.RunWorkerCompleted += Event_RemovedKeys;
