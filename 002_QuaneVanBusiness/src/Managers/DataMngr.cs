@@ -213,8 +213,8 @@ namespace QuaneVan.Business.Managers
         /// <summary>
         /// Matching rows move from the source table to a clone: imported with their state, then
         /// marked Deleted in the source. The source accepts its changes before and after, so neither
-        /// this loop nor the jobs that read every row of it meet a deleted one. Matching is exact and case-sensitive on
-        /// the column's text.
+        /// this loop nor the jobs that read every row of it meet a deleted one. Matching is exact
+        /// and case-sensitive on the column's text.
         /// </summary>
         public static bool FilterData(ref DataTable dataTable2Filter, out DataTable filteredValuesTable, List<string> filters, string filterAfterColumnName)
         {
