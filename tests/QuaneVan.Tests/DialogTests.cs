@@ -76,6 +76,25 @@ namespace QuaneVan.Tests
             }
         }
 
+        [Fact]
+        public void ExitAsksToSaveAnEditAndSavesItBeforeClosing()
+        {
+            WriteResx(Path.Combine(dir, "data", "Strings.resx"), "a", "A");
+            using (var frm = Ui.OpenMain())
+            {
+                Load(frm, "loadMenuItem_Click", "rbResxGroup", "txtResxGroupDir", Path.Combine(dir, "data"));
+                Ui.Data(frm).Rows[0]["Default value"] = "edited";
+                frm.GetType().GetMethod("grdResx_CellEndEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { frm, new DataGridViewCellEventArgs(4, 0) });
+
+                Ui.AnswerMessage(DialogResult.Yes);
+                Ui.Click(frm, "exitMenuItem_Click");
+
+                Assert.False(frm.Visible);
+                Assert.Equal("edited", ResxMngr.Instance.LoadResxData(Path.Combine(dir, "data", "Strings.resx")).Rows[0]["Default value"]);
+            }
+        }
+
         private static DataTable Table()
         {
             var t = new DataTable("QuaneVan");

@@ -109,5 +109,84 @@ namespace QuaneVan.Tests
                 Assert.Equal(new[] { "Open" }, Ui.Data(frm).Rows.Cast<DataRow>().Select(r => r["Default value"].ToString()));
             }
         }
+    
+        [Fact]
+        public void AddLanguageAddsTheChosenColumnWithTheDefaultValuesCopied()
+        {
+            using (var frm = Ui.OpenMain())
+            {
+                Ui.Bind(frm, Table("Save", "Speichern"));
+                Ui.Answer<FrmSelectLang2Add>(d =>
+                {
+                    var languages = Ui.Get<DataGridView>(d, "grdLanguages");
+                    languages.ClearSelection();
+                    languages.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == "fr-FR").Selected = true;
+                    Ui.Get<CheckBox>(d, "chkCopyDefault").Checked = true;
+                    Ui.Get<Button>(d, "btnOk").PerformClick();
+                });
+                Ui.Click(frm, "addLanguageMenuItem_Click");
+
+                Assert.Equal("Save", Ui.Data(frm).Rows[0]["fr-FR"]);
+                Assert.Equal("Speichern", Ui.Data(frm).Rows[0]["de"]);
+            }
+        }
+
+        [Fact]
+        public void ClearAllDataEmptiesTheGridAndDropsUndo()
+        {
+            using (var frm = Ui.OpenMain())
+            {
+                Ui.Bind(frm, Table("Save", "Speichern"));
+                Ui.AnswerMessage(DialogResult.Yes);
+                Ui.Click(frm, "removeAllRowsMenuItem_Click");
+
+                Assert.Null(Ui.Grid(frm).DataSource);
+                Assert.False(Ui.Get<ToolStripMenuItem>(frm, "undoToolStripMenuItem").Enabled);
+                Assert.False(Ui.Get<ToolStripMenuItem>(frm, "saveAsMenuItem").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ViewItemsColorWrapAndSizeTheColumnsAndResetSettingsTurnsThemBackOn()
+        {
+            using (var frm = Ui.OpenMain())
+            {
+                var grid = Ui.Grid(frm);
+                Ui.Bind(frm, Table("Save", "Speichern"));
+                Ui.Click(frm, "colorColumnsMenuItem_Click");
+                Ui.Click(frm, "wrapTextMenuItem_Click");
+                Ui.Click(frm, "autosizeColumnsMenuItem_Click");
+                Assert.Equal(System.Drawing.Color.FromArgb(255, 255, 255), grid.Columns["Default value"].DefaultCellStyle.BackColor);
+                Assert.Equal(DataGridViewTriState.False, grid.DefaultCellStyle.WrapMode);
+                grid.Columns["Key"].Width = 10;
+                Ui.Click(frm, "autosizeColumnsMenuItem_Click");
+                Assert.Equal(200, grid.Columns["Key"].Width);
+
+                frm.Size = new System.Drawing.Size(600, 300);
+                Ui.AnswerMessage(DialogResult.Yes);
+                Ui.Click(frm, "resetSettingsMenuItem_Click");
+
+                Assert.Equal(new System.Drawing.Size(800, 500), frm.Size);
+                Assert.True(Ui.Get<ToolStripMenuItem>(frm, "colorColumnsMenuItem").Checked);
+                Assert.True(Ui.Get<ToolStripMenuItem>(frm, "wrapTextMenuItem").Checked);
+            }
+        }
+
+        [Fact]
+        public void CtrlVPastesTheClipboardIntoTheCurrentCell()
+        {
+            using (var frm = Ui.OpenMain())
+            {
+                var grid = Ui.Grid(frm);
+                Ui.Bind(frm, Table("Save", "Speichern"));
+                grid.CurrentCell = grid.Rows[0].Cells["de"];
+                Clipboard.SetText("Sichern");
+
+                frm.GetType().GetMethod("grdResx_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { grid, new KeyEventArgs(Keys.Control | Keys.V) });
+
+                Assert.Equal("Sichern", Ui.Data(frm).Rows[0]["de"]);
+            }
+        }
     }
 }
