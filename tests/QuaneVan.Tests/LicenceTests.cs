@@ -105,5 +105,36 @@ namespace QuaneVan.Tests
                 Assert.Equal(shipped, File.ReadAllText("License.xml"));
             }
         }
+    
+        [Fact]
+        public void TrialSplashOffersContinueOnlyWhileDaysAreLeft()
+        {
+            foreach (var days in new[] { 0, 30 })
+            {
+                using (var splash = new FrmTrialSplash { TrialDaysLeft = days })
+                {
+                    splash.Show();
+                    Assert.Equal(days > 0, Ui.Get<Button>(splash, "btnContinue").Enabled);
+                    Assert.Contains(days.ToString(), Ui.Get<Label>(splash, "lblDaysLeft").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheProgramsNameAndVersion()
+        {
+            using (var frm = Ui.OpenMain())
+            {
+                string shown = null;
+                Ui.Answer<FrmAbout>(d =>
+                {
+                    shown = Ui.Get<Label>(d, "lblName").Text + " " + Ui.Get<Label>(d, "lblVersion").Text;
+                    Ui.Get<Button>(d, "btnOk").PerformClick();
+                });
+                Ui.Click(frm, "aboutMenuItem_Click");
+
+                Assert.Equal("QuaneVan Version " + typeof(FrmMain).Assembly.GetName().Version, shown);
+            }
+        }
     }
 }

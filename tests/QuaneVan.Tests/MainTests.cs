@@ -188,5 +188,27 @@ namespace QuaneVan.Tests
                 Assert.Equal("Sichern", Ui.Data(frm).Rows[0]["de"]);
             }
         }
+    
+        [Fact]
+        public void SaveAsXmlWritesTheTableThatLoadsBack()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xml");
+            using (var frm = Ui.OpenMain())
+            {
+                Ui.Bind(frm, Table("Save", "Speichern"));
+                Ui.Answer<FrmSave>(d =>
+                {
+                    Ui.Get<RadioButton>(d, "rbXml").Checked = true;
+                    Ui.Get<TextBox>(d, "txtXmlFileName").Text = path;
+                    Ui.Get<Button>(d, "btnSave").PerformClick();
+                });
+                Ui.Click(frm, "saveAsMenuItem_Click");
+            }
+
+            var saved = QuaneVan.Business.Managers.XmlMngr.Instance.ReadXml(path);
+            System.IO.File.Delete(path);
+            Assert.Equal(typeof(int), saved.Columns["Nr"].DataType);
+            Assert.Equal("Speichern", saved.Rows[0]["de"]);
+        }
     }
 }
