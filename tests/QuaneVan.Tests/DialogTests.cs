@@ -84,8 +84,7 @@ namespace QuaneVan.Tests
             {
                 Load(frm, "loadMenuItem_Click", "rbResxGroup", "txtResxGroupDir", Path.Combine(dir, "data"));
                 Ui.Data(frm).Rows[0]["Default value"] = "edited";
-                frm.GetType().GetMethod("grdResx_CellEndEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(frm, new object[] { frm, new DataGridViewCellEventArgs(4, 0) });
+                Ui.Click(frm, "grdResx_CellEndEdit", frm, new DataGridViewCellEventArgs(4, 0));
 
                 Ui.AnswerMessage(DialogResult.Yes);
                 Ui.Click(frm, "exitMenuItem_Click");

@@ -37,9 +37,7 @@ namespace QuaneVan.Tests
                 Ui.Bind(frm, Table("Same", "Same", "Save", "Speichern", "", ""));
 
                 Ui.AnswerMessage(DialogResult.Yes);
-                frm.GetType().GetMethod("PluginMenuItems_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(frm, new object[] { item, EventArgs.Empty });
-                Ui.Pump(frm);
+                Ui.Click(frm, "PluginMenuItems_Click", item);
 
                 Assert.Equal(new[] { "Save", "" }, Ui.Data(frm).Rows.Cast<DataRow>().Select(r => r["Default value"].ToString()));
                 Assert.True(Ui.Get<ToolStripMenuItem>(frm, "undoToolStripMenuItem").Enabled);
@@ -95,8 +93,7 @@ namespace QuaneVan.Tests
                 // The user types into the new-row line: the grid adds a row, then raises UserAddedRow.
                 Ui.Data(frm).Rows.Add(null, ".", "Strings.resx", "New");
                 Ui.Pump(frm);
-                frm.GetType().GetMethod("dataGridResx_UserAddedRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(frm, new object[] { grid, new DataGridViewRowEventArgs(grid.Rows[grid.NewRowIndex]) });
+                Ui.Click(frm, "dataGridResx_UserAddedRow", grid, new DataGridViewRowEventArgs(grid.Rows[grid.NewRowIndex]));
                 Assert.Equal(3, grid.Rows[2].Cells["Nr"].Value);
 
                 grid.CurrentCell = grid.Rows[0].Cells["Key"];
@@ -182,8 +179,7 @@ namespace QuaneVan.Tests
                 grid.CurrentCell = grid.Rows[0].Cells["de"];
                 Clipboard.SetText("Sichern");
 
-                frm.GetType().GetMethod("grdResx_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(frm, new object[] { grid, new KeyEventArgs(Keys.Control | Keys.V) });
+                Ui.Click(frm, "grdResx_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.V));
 
                 Assert.Equal("Sichern", Ui.Data(frm).Rows[0]["de"]);
             }

@@ -25,13 +25,16 @@ namespace QuaneVan.Tests
             return frm;
         }
 
-        /// <summary>Calls a private handler of the form, as the menu item would.</summary>
-        public static void Click(Form frm, string handler)
+        /// <summary>
+        /// Calls a private handler of the form, as the menu item, grid or key would (by default
+        /// with the form as sender and empty event arguments).
+        /// </summary>
+        public static void Click(Form frm, string handler, object sender = null, EventArgs args = null)
         {
             try
             {
                 frm.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(frm, new object[] { frm, EventArgs.Empty });
+                    .Invoke(frm, new object[] { sender ?? frm, args ?? EventArgs.Empty });
             }
             catch (TargetInvocationException e)
             {
