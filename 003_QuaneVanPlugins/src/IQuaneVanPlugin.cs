@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Data;
+using System.Windows.Forms;
 
 namespace QuaneVan.Plugins
 {
@@ -7,6 +8,8 @@ namespace QuaneVan.Plugins
     {
         Image MenuImage { get; }
         string Text { get; }
+        Form ParentForm { get; set; }
+        string ApplicationName { get; set; }
 
         void InitializePlugin();
 

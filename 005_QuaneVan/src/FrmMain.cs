@@ -182,6 +182,8 @@ namespace QuaneVan
                     ToolStripMenuItem item = new ToolStripMenuItem(plugin.Text, plugin.MenuImage, PluginMenuItems_Click, menuName);
                     pluginsToolStripMenuItem.DropDownItems.Add(item);
                     loadedPlugins.Add(menuName, plugin);
+                    plugin.ParentForm = this;
+                    plugin.ApplicationName = Properties.Settings.Default.AppName;
                 }
             }
 
@@ -2292,6 +2294,9 @@ namespace QuaneVan
                     SetStatus("Adding language(s)...", Properties.Resources.AddColumn, false);
 
                     grdResx.DataSource = null;
+                    // Rows deleted in the grid leave the table first, as Copy default value does,
+                    // so the job never reads a deleted row.
+                    tempTable.AcceptChanges();
 
                     foreach (string lang in frm.SelectedLanguages)
                     {
@@ -2658,6 +2663,13 @@ namespace QuaneVan
                     case Enums.Format.Xml:
                         loadInfo = frm.XmlFileInfo;
                         break;
+                }
+
+                // Rows deleted in the grid leave the table first, as Copy default value does,
+                // so the patch never reads a deleted row.
+                if (grdResx.DataSource != null)
+                {
+                    ((DataTable)grdResx.DataSource).AcceptChanges();
                 }
 
                 // In patch mode only the formats listed above set loadInfo, and they also decide

@@ -36,8 +36,12 @@ namespace QuaneVan.Tests
                 var item = plugins.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Remove redundant items");
                 Ui.Bind(frm, Table("Same", "Same", "Save", "Speichern", "", ""));
 
-                Ui.AnswerMessage(DialogResult.Yes);
+                string caption = null;
+                Form owner = null;
+                Ui.AnswerMessage(DialogResult.Yes, f => { caption = f.Text; owner = f.Owner; });
                 Ui.Click(frm, "PluginMenuItems_Click", item);
+                Assert.Equal("QuaneVan", caption);
+                Assert.Same(frm, owner);
 
                 Assert.Equal(new[] { "Save", "" }, Ui.Data(frm).Rows.Cast<DataRow>().Select(r => r["Default value"].ToString()));
                 Assert.True(Ui.Get<ToolStripMenuItem>(frm, "undoToolStripMenuItem").Enabled);
@@ -80,6 +84,55 @@ namespace QuaneVan.Tests
                 Ui.Click(frm, "enableFiltersToolStripMenuItem_Click");
                 Assert.Equal("Hidden.resx", Ui.Data(frm).Rows[0]["File"]);
             }
+            System.IO.File.Delete("Filters.xml");
+        }
+
+        [Fact]
+        public void AddToIgnoreListFiltersTheSelectedRowsFile()
+        {
+            System.IO.File.Delete("Filters.xml");
+            using (var frm = Ui.OpenMain())
+            {
+                var table = Table("Save", "Speichern", "Open", "Offnen");
+                table.Rows[1]["File"] = "Hidden.resx";
+                Ui.Bind(frm, table);
+                Ui.Grid(frm).CurrentCell = Ui.Grid(frm).Rows[1].Cells["Key"];
+                Ui.Click(frm, "contextMenuStripGrid_Opening", Ui.Grid(frm), new System.ComponentModel.CancelEventArgs());
+
+                string message = null;
+                Ui.AnswerMessage(DialogResult.OK, f => message = Ui.Get<string>(f, "msgbox_text"));
+                Ui.Click(frm, "addToIgnoreListToolStripMenuItem_Click");
+                Assert.Equal("1 files added to filters.", message);
+                Assert.Equal(new[] { "Hidden.resx" }, QuaneVan.Utils.Singleton<QuaneVan.Business.Managers.DataMngr>.Instance.GetFilters("Filters.xml", false));
+
+                Ui.Click(frm, "enableFiltersToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Strings.resx" }, Ui.Data(frm).Rows.Cast<DataRow>().Select(r => r["File"].ToString()));
+                Ui.Click(frm, "enableFiltersToolStripMenuItem_Click");
+            }
+            System.IO.File.Delete("Filters.xml");
+        }
+
+        [Fact]
+        public void LoadPatchAfterARowWasDeletedInTheGridPatchesTheRest()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xml");
+            QuaneVan.Business.Managers.XmlMngr.Instance.SaveXml(Table("Save", "Sichern", "Open", "Öffnen"), path);
+            using (var frm = Ui.OpenMain())
+            {
+                Ui.Bind(frm, Table("Save", "Speichern", "Open", "Offnen"));
+                Ui.DeleteRow(frm, 0);
+
+                Ui.Answer<FrmLoad>(d =>
+                {
+                    Ui.Get<RadioButton>(d, "rbXml").Checked = true;
+                    Ui.Get<TextBox>(d, "txtXmlFileName").Text = path;
+                    Ui.Get<Button>(d, "btnLoad").PerformClick();
+                });
+                Ui.Click(frm, "loadPatchToolStripMenuItem_Click");
+
+                Assert.Equal(new[] { "Öffnen" }, Ui.Data(frm).Rows.Cast<DataRow>().Select(r => r["de"].ToString()));
+            }
+            System.IO.File.Delete(path);
         }
     
         [Fact]
@@ -96,10 +149,7 @@ namespace QuaneVan.Tests
                 Ui.Click(frm, "dataGridResx_UserAddedRow", grid, new DataGridViewRowEventArgs(grid.Rows[grid.NewRowIndex]));
                 Assert.Equal(3, grid.Rows[2].Cells["Nr"].Value);
 
-                grid.CurrentCell = grid.Rows[0].Cells["Key"];
-                grid.Rows[0].Selected = true;
-                grid.GetType().GetMethod("ProcessDeleteKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Delete });
-                Ui.Pump(frm);
+                Ui.DeleteRow(frm, 0);
                 // The deleted row stays in the table marked Deleted; Remove empty rows must pass it.
                 Ui.AnswerMessage(DialogResult.Yes);
                 Ui.Click(frm, "removeEmptyRowsMenuItem_Click");
@@ -112,7 +162,9 @@ namespace QuaneVan.Tests
         {
             using (var frm = Ui.OpenMain())
             {
-                Ui.Bind(frm, Table("Save", "Speichern"));
+                Ui.Bind(frm, Table("Open", "Offnen", "Save", "Speichern"));
+                // A row deleted in the grid must not stop the copy.
+                Ui.DeleteRow(frm, 0);
                 Ui.Answer<FrmSelectLang2Add>(d =>
                 {
                     var languages = Ui.Get<DataGridView>(d, "grdLanguages");

@@ -76,10 +76,24 @@ namespace QuaneVan.Tests
             Answer(typeof(T).Name, f => answer((T)f));
         }
 
-        /// <summary>Answers the next message box with the given button.</summary>
-        public static void AnswerMessage(DialogResult result)
+        /// <summary>Answers the next message box with the given button, after seen looks at it.</summary>
+        public static void AnswerMessage(DialogResult result, Action<Form> seen = null)
         {
-            Answer("MessageBoxForm", f => f.DialogResult = result);
+            Answer("MessageBoxForm", f =>
+            {
+                seen?.Invoke(f);
+                f.DialogResult = result;
+            });
+        }
+
+        /// <summary>Selects a row and presses Delete in the grid.</summary>
+        public static void DeleteRow(FrmMain frm, int index)
+        {
+            var grid = Grid(frm);
+            grid.CurrentCell = grid.Rows[index].Cells["Key"];
+            grid.Rows[index].Selected = true;
+            grid.GetType().GetMethod("ProcessDeleteKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Delete });
+            Pump(frm);
         }
 
         private static void Answer(string typeName, Action<Form> answer)
