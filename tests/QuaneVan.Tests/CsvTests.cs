@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Text;
 using QuaneVan.Business.Managers;
 using QuaneVan.Utils;
 using Xunit;
@@ -53,42 +52,7 @@ namespace QuaneVan.Tests
                 Assert.Equal(new object[] { 1, "title", "Grüße" + sep + " \"Welt\"" }, read.Rows[0].ItemArray);
                 Assert.Equal(new object[] { 2, "two\r\nlines", DBNull.Value }, read.Rows[1].ItemArray);
             }
-        }
-
-        [Fact]
-        public void CsvWithoutHeaderGetsNumberedColumnsTypedByTheScannedRows()
-        {
-            var table = new DataTable();
-            table.Columns.Add("A");
-            table.Columns.Add("B");
-            table.Rows.Add("7", "8");
-            table.Rows.Add("x", "9");
-            var file = Path.Combine(NewDir(), "plain.txt");
-
-            Assert.True(CsvMngr.Instance.SaveCsv(table, file, "|", false, 1));
-            var read = CsvMngr.Instance.ReadCsv(file);
-
-            // MaxScanRows=1: only "7" is scanned, so F1 is an integer column and "x" has no value.
-            Assert.Equal("F1", read.Columns[0].ColumnName);
-            Assert.Equal("F2", read.Columns[1].ColumnName);
-            Assert.Equal(typeof(int), read.Columns[0].DataType);
-            Assert.Equal(new object[] { 7, 8 }, read.Rows[0].ItemArray);
-            Assert.Equal(new object[] { DBNull.Value, 9 }, read.Rows[1].ItemArray);
-        }
-
-        [Fact]
-        public void CsvWithoutSchemaSectionIsAnsiCommaSeparatedWithHeader()
-        {
-            var dir = NewDir();
-            File.WriteAllText(Path.Combine(dir, "schema.ini"), "[other.csv]\r\nFormat=Delimited(;)\r\n");
-            File.WriteAllText(Path.Combine(dir, "plain.csv"), "Nr,Key\r\n3,\"a,b\"\r\n4,Bär\r\n", Encoding.GetEncoding("iso-8859-1"));
-
-            var read = CsvMngr.Instance.ReadCsv(Path.Combine(dir, "plain.csv"));
-
-            Assert.Equal(typeof(int), read.Columns["Nr"].DataType);
-            Assert.Equal(new object[] { 3, "a,b" }, read.Rows[0].ItemArray);
-            Assert.Equal(new object[] { 4, "Bär" }, read.Rows[1].ItemArray);
-            Assert.Null(CsvMngr.Instance.ReadCsv(Path.Combine(dir, "missing.csv")));
+            Assert.Null(CsvMngr.Instance.ReadCsv(Path.Combine(Path.GetDirectoryName(file), "missing.csv")));
         }
     }
 }

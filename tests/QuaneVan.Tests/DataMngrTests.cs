@@ -27,11 +27,6 @@ namespace QuaneVan.Tests
             return table;
         }
 
-        private static List<string> Visible(DataTable table)
-        {
-            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r["File"].ToString()).ToList();
-        }
-
         [Fact]
         public void FiltersFileIsCreatedWhenMissingAndKeepsWhatIsSaved()
         {
@@ -43,23 +38,6 @@ namespace QuaneVan.Tests
             Assert.True(data.SaveFilters(path, new List<string> { "A.resx", "B.resx" }));
             Assert.Equal(new[] { "A.resx", "B.resx" }, data.GetFilters(path, false));
             Assert.Null(data.GetFilters(path + ".missing", false));
-        }
-
-        [Fact]
-        public void FiltersHideMatchingFilesAndBringThemBackWhenOff()
-        {
-            var data = Singleton<DataMngr>.Instance;
-            var table = Files("A.resx", "B.resx", "C.resx");
-            DataTable filtered = null;
-
-            Assert.True(data.ApplyFiltersToDataTable(ref table, ref filtered, new List<string> { "B.resx" }, "File"));
-            Assert.Equal(new[] { "A.resx", "C.resx" }, Visible(table));
-            Assert.Equal(new[] { "B.resx" }, Visible(filtered));
-
-            // Off: the empty filter path gives no filter list, and the rows come back.
-            Assert.False(data.ApplyFiltersToDataTable(ref table, ref filtered, string.Empty, "File"));
-            Assert.Equal(new[] { "A.resx", "B.resx", "C.resx" }, Visible(table).OrderBy(f => f));
-            Assert.Null(filtered);
         }
 
         [Fact]

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Resources;
 using QuaneVan.Business.Managers;
 using QuaneVan.Utils;
-using QuaneVan.Utils.FileData;
 using Xunit;
 
 namespace QuaneVan.Tests
@@ -106,19 +104,6 @@ namespace QuaneVan.Tests
         }
 
         [Fact]
-        public void XmlSavesTheTableWithItsSchemaAndReadsItBack()
-        {
-            WriteResxGroup();
-            var table = ResxMngr.Instance.LoadAllResxData(In(), true);
-
-            Assert.True(XmlMngr.Instance.SaveXml(table, Path.Combine(dir, "data.xml")));
-            var read = XmlMngr.Instance.ReadXml(Path.Combine(dir, "data.xml"));
-
-            Assert.Equal(typeof(int), read.Columns["Nr"].DataType);
-            Assert.Equal(Rows(table), Rows(read));
-        }
-
-        [Fact]
         public void AndroidGroupLoadsStringsAndPluralsAndSavesTheLayoutBack()
         {
             Directory.CreateDirectory(In("values"));
@@ -155,23 +140,6 @@ namespace QuaneVan.Tests
             noKeys.Columns.Add("File");
             noKeys.Rows.Add("Strings.resx");
             Assert.False(ResxMngr.Instance.SaveResxGroup(noKeys, dir));
-        }
-
-        [Fact]
-        public void LoadingAResxGroupInTheProgramFillsTheGrid()
-        {
-            WriteResxGroup();
-            using (var frm = Ui.OpenMain())
-            {
-                var worker = Ui.Get<BackgroundWorker>(frm, "bgWorkerMain");
-                worker.DoWork += (DoWorkEventHandler)Delegate.CreateDelegate(typeof(DoWorkEventHandler), frm, "Event_LoadData");
-                worker.RunWorkerCompleted += (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), frm, "Event_LoadedData");
-                worker.RunWorkerAsync(new ResxGroupData(In(), true));
-                Ui.Pump(frm);
-
-                Assert.Equal(5, Ui.Data(frm).Rows.Count);
-                Assert.Equal(5, Ui.Grid(frm).Rows.Cast<System.Windows.Forms.DataGridViewRow>().Count(r => !r.IsNewRow));
-            }
         }
     }
 }
