@@ -46,7 +46,7 @@ namespace QuaneVan.Utils
 			if (default(T) != null) // value type
 				instance = default(T);
 			else // reference type
-				instance = new T();
+				instance = Nested.instance;
 		}
 
 		#endregion
