@@ -305,6 +305,7 @@ namespace QuaneVan
             {
                 box.Text = dlg.SelectedPath;
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -330,6 +331,7 @@ namespace QuaneVan
             {
                 box.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         #region Events

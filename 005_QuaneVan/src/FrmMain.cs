@@ -240,8 +240,8 @@ namespace QuaneVan
                 grdResx.DataSource = oldData;
             }
 
-            // NeedsSave becomes true only when the plugin succeeded.
-            EndJob(true, (pluginResult.Length == 0)? string.Format("Plugin executed successfully. {0} rows removed.", nrRemoved) : "Plugin did not complete operation.", (pluginResult.Length == 0));
+            // NeedsSave becomes true when the plugin succeeded, and otherwise stays as it was.
+            EndJob(true, (pluginResult.Length == 0)? string.Format("Plugin executed successfully. {0} rows removed.", nrRemoved) : "Plugin did not complete operation.", (pluginResult.Length == 0) || NeedsSave);
         }
 
         /// <summary>
@@ -594,8 +594,8 @@ namespace QuaneVan
             }
 
             Busy = false;
-            // NeedsSave is overwritten, not combined, so a job ending with false also discards an
-            // earlier unsaved state.
+            // NeedsSave is overwritten, not combined, so a job that leaves the data as it was passes
+            // the current NeedsSave.
             NeedsSave = dataChanged;
             Enablings();
             SetStatus(jobDoneText, null, true);
@@ -973,8 +973,9 @@ namespace QuaneVan
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Answering Yes cancels this close, sets the flag and starts the asynchronous save.
-            // Event_SavedAs calls Close again when done, and NeedsSave is false by then, so the
-            // second pass goes straight to SaveForm. Answering No closes without saving.
+            // Event_SavedAs calls Close again when the save succeeded, and NeedsSave is false by
+            // then, so the second pass goes straight to SaveForm. Answering No closes without
+            // saving.
             if (NeedsSave)
             {
                 DialogResult result = System.Windows.Forms.MessageBox.Show(this, "Do you want to save the changes you made?", Properties.Settings.Default.AppName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -1145,6 +1146,7 @@ namespace QuaneVan
             // The merge works on a copy, and the grid keeps the old table until the copy is bound
             // below.
             DataTable aux = ((DataTable)grdResx.DataSource).Copy();
+            bool loaded = false;
             if (aux != null)
             {
                 FrmLoad frmLoadAdditional = new FrmLoad();
@@ -1208,6 +1210,7 @@ namespace QuaneVan
                             {    
                                 aux.ImportRow(dr);
                             }
+                            loaded = true;
                         }
                         else
                         {
@@ -1232,11 +1235,12 @@ namespace QuaneVan
                 }
                 AutoSizeGridColumns();
 
-                NeedsSave = true;
+                // A cancelled or failed load leaves the data as it was, saved or not.
+                NeedsSave = NeedsSave || loaded;
                 Busy = false;
 
                 Enablings();
-                SetStatus("Additional data loaded", null, true);     
+                SetStatus(loaded ? "Additional data loaded" : null, null, true);     
             }
         }
 
@@ -1985,9 +1989,10 @@ namespace QuaneVan
         /// <param name="e">The event args</param>
         private void Event_SavedAs(object sender, RunWorkerCompletedEventArgs e)
         {
+            bool saved = false;
             if (!bgWorkerMain.CancellationPending)
             {
-                bool saved = (bool)e.Result;
+                saved = (bool)e.Result;
                 if (!saved)
                 {
                     System.Windows.Forms.MessageBox.Show(this, "Data was NOT saved. Maybe some necessary columns are missing", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2004,13 +2009,16 @@ namespace QuaneVan
             bgWorkerMain.RunWorkerCompleted -= Event_SavedAs;
             bgWorkerMain.ProgressChanged -= ProgressChanged;
 
+            // A save that failed keeps the data marked unsaved and the form open, and drops the
+            // close that was waiting for it.
             Busy = false;
-            NeedsSave = false;
+            NeedsSave = NeedsSave && !saved;
             Enablings();
-            SetStatus("Data saved successfully", null, true);
+            SetStatus(saved ? "Data saved successfully" : null, null, true);
 
-            // The flag is set only by FrmMain_FormClosing. NeedsSave is false by now, so the
+            // The flag is set only by FrmMain_FormClosing. After a save NeedsSave is false, so the
             // second Close does not prompt again.
+            closeAfterSaveFlag = closeAfterSaveFlag && saved;
             if (closeAfterSaveFlag)
             {
                 Close();
@@ -2468,7 +2476,7 @@ namespace QuaneVan
 						}
 					}
 
-					val = 100 - (int)( i / (double)dataTable.Rows.Count * 100);
+					val = (int)((i + 1) / (double)dataTable.Rows.Count * 100);
 					bgWorkerMain.ReportProgress(val);
 				}
 			}
@@ -2783,7 +2791,7 @@ namespace QuaneVan
                     bgWorkerMain.RunWorkerCompleted -= Event_LoadedPatchData;
                     bgWorkerMain.ProgressChanged -= ProgressChanged;
 
-                    EndJob(true, "Patching failed", false);
+                    EndJob(true, "Patching failed", NeedsSave);
                 }
                 else
                 {
@@ -2810,7 +2818,7 @@ namespace QuaneVan
                 bgWorkerMain.RunWorkerCompleted -= Event_LoadedPatchData;
                 bgWorkerMain.ProgressChanged -= ProgressChanged;
 
-                EndJob(true, "Patching cancelled", false);
+                EndJob(true, "Patching cancelled", NeedsSave);
             }
         }
 

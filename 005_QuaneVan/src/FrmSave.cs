@@ -469,6 +469,7 @@ namespace QuaneVan
             {
                 this.txtCsvFileName.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -484,6 +485,7 @@ namespace QuaneVan
             // The ShowDialog result is not checked. On Cancel, SelectedPath still holds the value
             // assigned above, so the box keeps its text.
             this.txtResxGroupDir.Text = dlg.SelectedPath;
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -510,6 +512,7 @@ namespace QuaneVan
             {
                 this.txtXmlFileName.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -523,6 +526,7 @@ namespace QuaneVan
             dlg.SelectedPath = this.txtResourceGroupDir.Text;
             dlg.ShowDialog();
             this.txtResourceGroupDir.Text = dlg.SelectedPath;
+            dlg.Dispose();
         }
         /// <summary>
         /// Show folder brower dialog.
@@ -535,6 +539,7 @@ namespace QuaneVan
             dlg.SelectedPath = this.txtAndroidGroupDir.Text;
             dlg.ShowDialog();
             this.txtAndroidGroupDir.Text = dlg.SelectedPath;
+            dlg.Dispose();
         }
         /// <summary>
         /// Show folder brower dialog.
@@ -547,6 +552,7 @@ namespace QuaneVan
             dlg.SelectedPath = this.txtBlackberryGroupDir.Text;
             dlg.ShowDialog();
             this.txtBlackberryGroupDir.Text = dlg.SelectedPath;
+            dlg.Dispose();
         }
 
         /// <summary>

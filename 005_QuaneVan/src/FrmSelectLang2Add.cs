@@ -41,8 +41,8 @@ namespace QuaneVan
         #region Private methods
 
         /// <summary>
-        /// Rebuilds the grid from the system cultures of the checked kind, sorted by code. Any text
-        /// filter set on the previous view is not carried over.
+        /// Rebuilds the grid from the system cultures of the checked kind, sorted by code. The text
+        /// filter set on the previous view is carried over.
         /// </summary>
         private void LoadLanguages()
         {
@@ -84,6 +84,7 @@ namespace QuaneVan
             }
 
             var dataView = new DataView(dataTable);
+            dataView.RowFilter = (grdLanguages.DataSource as DataView)?.RowFilter;
             grdLanguages.DataSource = dataView;
             grdLanguages.Sort(grdLanguages.Columns["Code"], ListSortDirection.Ascending);
 

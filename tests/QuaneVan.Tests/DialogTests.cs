@@ -86,6 +86,16 @@ namespace QuaneVan.Tests
                 Ui.Data(frm).Rows[0]["Default value"] = "edited";
                 Ui.Click(frm, "grdResx_CellEndEdit", frm, new DataGridViewCellEventArgs(4, 0));
 
+                // A folder where the file goes makes the save fail: the form stays open, unsaved.
+                string file = Path.Combine(dir, "data", "Strings.resx");
+                File.Delete(file);
+                Directory.CreateDirectory(file);
+                Ui.AnswerMessage(DialogResult.Yes, seen => Ui.AnswerMessage(DialogResult.OK));
+                Ui.Click(frm, "exitMenuItem_Click");
+                Assert.True(frm.Visible);
+                Assert.True(frm.NeedsSave);
+
+                Directory.Delete(file);
                 Ui.AnswerMessage(DialogResult.Yes);
                 Ui.Click(frm, "exitMenuItem_Click");
 

@@ -36,6 +36,12 @@ namespace QuaneVan.Tests
                 var item = plugins.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Remove redundant items");
                 Ui.Bind(frm, Table("Same", "Same", "Save", "Speichern", "", ""));
 
+                // Answering No leaves an earlier edit unsaved.
+                Ui.Click(frm, "grdResx_CellEndEdit", frm, new DataGridViewCellEventArgs(4, 0));
+                Ui.AnswerMessage(DialogResult.No, seen => Ui.AnswerMessage(DialogResult.OK));
+                Ui.Click(frm, "PluginMenuItems_Click", item);
+                Assert.True(frm.NeedsSave);
+
                 string caption = null;
                 Form owner = null;
                 Ui.AnswerMessage(DialogResult.Yes, f => { caption = f.Text; owner = f.Owner; });
@@ -122,13 +128,24 @@ namespace QuaneVan.Tests
                 Ui.Bind(frm, Table("Save", "Speichern", "Open", "Offnen"));
                 Ui.DeleteRow(frm, 0);
 
-                Ui.Answer<FrmLoad>(d =>
+                void Patch(string file)
                 {
-                    Ui.Get<RadioButton>(d, "rbXml").Checked = true;
-                    Ui.Get<TextBox>(d, "txtXmlFileName").Text = path;
-                    Ui.Get<Button>(d, "btnLoad").PerformClick();
-                });
-                Ui.Click(frm, "loadPatchToolStripMenuItem_Click");
+                    Ui.Answer<FrmLoad>(d =>
+                    {
+                        Ui.Get<RadioButton>(d, "rbXml").Checked = true;
+                        Ui.Get<TextBox>(d, "txtXmlFileName").Text = file;
+                        Ui.Get<Button>(d, "btnLoad").PerformClick();
+                    });
+                    Ui.Click(frm, "loadPatchToolStripMenuItem_Click");
+                }
+
+                // A patch that cannot be read leaves an earlier edit unsaved.
+                Ui.Click(frm, "grdResx_CellEndEdit", frm, new DataGridViewCellEventArgs(4, 0));
+                Ui.AnswerMessage(DialogResult.OK);
+                Patch(path + ".missing");
+                Assert.True(frm.NeedsSave);
+
+                Patch(path);
 
                 Assert.Equal(new[] { "Öffnen" }, Ui.Data(frm).Rows.Cast<DataRow>().Select(r => r["de"].ToString()));
             }
