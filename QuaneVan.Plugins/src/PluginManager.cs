@@ -3,19 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-
-
-
-using QuaneVan.Business;
 using QuaneVan.Business.Managers;
-
 using QuaneVan.Utils;
-
 using log4net;
-using QuaneVan.Plugins;
 
 namespace QuaneVan.Plugins
-{public class PluginManager : Singleton<PluginManager>
+{
+    public class PluginManager : Singleton<PluginManager>
     {
         private static readonly ILog log = LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType);
 
@@ -60,10 +54,8 @@ namespace QuaneVan.Plugins
 
             try
             {
-                Assembly assembly = null;
-
                 //Create a new assembly from the plugin file we're adding..
-                assembly = Assembly.LoadFile(Path.GetFullPath(pluginFilePath));
+                Assembly assembly = Assembly.LoadFile(Path.GetFullPath(pluginFilePath));
 
                 //Next we'll loop through all the Types found in the assembly
                 Type[] assemblyTypes = assembly.GetTypes();

@@ -11,7 +11,7 @@ using QuaneVan.Utils;
 
 namespace QuaneVan
 {
-    [QuaneVanPluginAttribute]
+    [QuaneVanPlugin]
     public class Plugin : IQuaneVanPlugin
     {
         #region Private fields
@@ -96,12 +96,12 @@ namespace QuaneVan
 
                 // Nothing is changed unless the user answers Yes.
                 if (
-                    System.Windows.Forms.MessageBox.Show(ParentForm,
+                    MessageBox.Show(ParentForm,
                         "Are you sure you wish remove the rows that contain the same value for every language?",
                         ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // used to loop all languages in columns
-                    var cultureList = Singleton<DataMngr>.Instance.ExtractCulturesFromQuaneVanDataSource(data);
+                    var cultureList = DataMngr.Instance.ExtractCulturesFromQuaneVanDataSource(data);
 
                     // loop all rows
                     for (Int32 j = data.Rows.Count - 1; j >= 0; j--)
