@@ -55,9 +55,9 @@ namespace QuaneVan.Utils
 		}
 
 		/// <summary>
-		/// Builds a new list on each call; order must match CvsSeparatorLabels index for index.
+		/// Builds a new list on each call; order must match CsvSeparatorLabels index for index.
 		/// </summary>
-		public static List<String> CvsSeparators
+		public static List<String> CsvSeparators
 		{
 			get
 			{
@@ -72,7 +72,7 @@ namespace QuaneVan.Utils
 		/// <summary>
 		/// Label at each index describes the separator at the same index.
 		/// </summary>
-		public static List<String> CvsSeparatorLabels
+		public static List<String> CsvSeparatorLabels
 		{
 			get
 			{

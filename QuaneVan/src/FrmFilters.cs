@@ -27,7 +27,7 @@ namespace QuaneVan
             this.lstFilters.Items.Clear();
 
             // The file is created empty when it is missing. Null means it could not be read.
-            List<string> filters = Singleton<DataMngr>.Instance.GetFilters(Properties.Settings.Default.FilterFilePath, true);
+            List<string> filters = DataMngr.Instance.GetFilters(Properties.Settings.Default.FilterFilePath, true);
             if (filters != null)
             {
                 this.lstFilters.Items.AddRange(filters.ToArray());
@@ -46,7 +46,7 @@ namespace QuaneVan
                 filters.Add(item.ToString());
             }
 
-            return Singleton<DataMngr>.Instance.SaveFilters(Properties.Settings.Default.FilterFilePath, filters);
+            return DataMngr.Instance.SaveFilters(Properties.Settings.Default.FilterFilePath, filters);
         }
 
         #region Events

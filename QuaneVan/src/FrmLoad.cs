@@ -39,8 +39,7 @@ namespace QuaneVan
         {
             get
             {
-                ResxGroupData returnInfo = new ResxGroupData(txtResxGroupDir.Text, true);
-                return returnInfo;
+                return new ResxGroupData(txtResxGroupDir.Text, true);
             }
         }
 
@@ -52,8 +51,7 @@ namespace QuaneVan
         {
             get
             {
-                ResxData returnInfo = new ResxData(txtResxFileName.Text);
-                return returnInfo;
+                return new ResxData(txtResxFileName.Text);
             }
         }
 
@@ -65,8 +63,7 @@ namespace QuaneVan
         {
             get
             {
-                ResourceGroupData returnInfo = new ResourceGroupData(txtResourceGroupDir.Text, true);
-                return returnInfo;
+                return new ResourceGroupData(txtResourceGroupDir.Text, true);
             }
         }
 
@@ -78,8 +75,7 @@ namespace QuaneVan
         {
             get
             {
-                ResourceData returnInfo = new ResourceData(txtResourceFileName.Text);
-                return returnInfo;
+                return new ResourceData(txtResourceFileName.Text);
             }
         }
 
@@ -93,8 +89,7 @@ namespace QuaneVan
             {
                 // Only the path is read: the reader takes headers and separator from schema.ini.
                 // The other two are FrmSave's defaults, with headers and the first separator.
-                CsvData returnInfo = new CsvData(txtCsvFileName.Text, true, 0);
-                return returnInfo;
+                return new CsvData(txtCsvFileName.Text, true, 0);
             }
         }
 
@@ -106,8 +101,7 @@ namespace QuaneVan
         {
             get
             {
-                XmlData returnInfo = new XmlData(txtXmlFileName.Text);
-                return returnInfo;
+                return new XmlData(txtXmlFileName.Text);
             }
         }
 
@@ -119,8 +113,7 @@ namespace QuaneVan
         {
             get
             {
-                AndroidGroupData returnInfo = new AndroidGroupData(txtAndroidGroupDir.Text, true);
-                return returnInfo;
+                return new AndroidGroupData(txtAndroidGroupDir.Text, true);
             }
         }
 
@@ -132,8 +125,7 @@ namespace QuaneVan
         {
             get
             {
-                BlackberryGroupData returnInfo = new BlackberryGroupData(txtBlackberryGroupDir.Text, true);
-                return returnInfo;
+                return new BlackberryGroupData(txtBlackberryGroupDir.Text, true);
             }
         }
 

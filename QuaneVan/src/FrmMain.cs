@@ -27,7 +27,7 @@ namespace QuaneVan
         /// <summary>
         /// The initial title of the form, used for tablename
         /// </summary>
-        private const string InititalTableName = "Data";
+        private const string InitialTableName = "Data";
 
         /// <summary>
         /// Used for storing data between jobs
@@ -168,7 +168,7 @@ namespace QuaneVan
         {
             // affectsGrid is false, so the grid row events stay attached, and nothing is cleared.
             StartJob(false, "Loading plugins", Properties.Resources.Gear01, false);
-            List<IQuaneVanPlugin> plugins = Singleton<PluginManager>.Instance.LoadAllPlugins(Properties.Settings.Default.PluginsPath);
+            List<IQuaneVanPlugin> plugins = PluginManager.Instance.LoadAllPlugins(Properties.Settings.Default.PluginsPath);
 
             if (plugins.Count > 0)
             {
@@ -233,7 +233,7 @@ namespace QuaneVan
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(this, string.Format("Plugin '{0}' encountered an error during execution with the following message: {1}", plugin.Text, pluginResult), Properties.Settings.Default.AppName,
+                MessageBox.Show(this, string.Format("Plugin '{0}' encountered an error during execution with the following message: {1}", plugin.Text, pluginResult), Properties.Settings.Default.AppName,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 // there was an error, return the dataset as it was prior
@@ -249,209 +249,207 @@ namespace QuaneVan
         /// </summary>
         private void Enablings()
         {
-            {
-                // Everything is enabled first. Each check below can only disable items, so a new
-                // rule can be added in any place before the toolbar mirroring at the end.
-                loadAdditionalMenuItem.Enabled = true;
-                loadPatchToolStripMenuItem.Enabled = true;
-                saveMenuItem.Enabled = true;
-                saveAsMenuItem.Enabled = true;
-                findToolStripMenuItem.Enabled = true;
-                findPreviousToolStripMenuItem.Enabled = true;
-                findNextToolStripMenuItem.Enabled = true;
-                removeFileMenuItem.Enabled = true;
-                removeEmptyRowsMenuItem.Enabled = true;
-                addLanguageMenuItem.Enabled = true;
-                removeLanguageMenuItem.Enabled = true;
-                removeKeysMenuItem.Enabled = true;
-                copyDefaultValueMenuItem.Enabled = true;
-                pluginsToolStripMenuItem.Enabled = true;
-                clearAllDataMenuItem.Enabled = true;
-                undoToolStripMenuItem.Enabled = true;
+            // Everything is enabled first. Each check below can only disable items, so a new
+            // rule can be added in any place before the toolbar mirroring at the end.
+            loadAdditionalMenuItem.Enabled = true;
+            loadPatchToolStripMenuItem.Enabled = true;
+            saveMenuItem.Enabled = true;
+            saveAsMenuItem.Enabled = true;
+            findToolStripMenuItem.Enabled = true;
+            findPreviousToolStripMenuItem.Enabled = true;
+            findNextToolStripMenuItem.Enabled = true;
+            removeFileMenuItem.Enabled = true;
+            removeEmptyRowsMenuItem.Enabled = true;
+            addLanguageMenuItem.Enabled = true;
+            removeLanguageMenuItem.Enabled = true;
+            removeKeysMenuItem.Enabled = true;
+            copyDefaultValueMenuItem.Enabled = true;
+            pluginsToolStripMenuItem.Enabled = true;
+            clearAllDataMenuItem.Enabled = true;
+            undoToolStripMenuItem.Enabled = true;
 
-                // With no table bound, every data operation is off. Undo is decided separately
-                // below and can stay available.
-                if (grdResx.DataSource == null)
+            // With no table bound, every data operation is off. Undo is decided separately
+            // below and can stay available.
+            if (grdResx.DataSource == null)
+            {
+                loadAdditionalMenuItem.Enabled = false;
+                loadPatchToolStripMenuItem.Enabled = false;
+                saveMenuItem.Enabled = false;
+                saveAsMenuItem.Enabled = false;
+                findToolStripMenuItem.Enabled = false;
+                removeFileMenuItem.Enabled = false;
+                removeEmptyRowsMenuItem.Enabled = false;
+                addLanguageMenuItem.Enabled = false;
+                removeLanguageMenuItem.Enabled = false;
+                removeKeysMenuItem.Enabled = false;
+                copyDefaultValueMenuItem.Enabled = false;
+                findNextToolStripMenuItem.Enabled = false;
+                findPreviousToolStripMenuItem.Enabled = false;
+                pluginsToolStripMenuItem.Enabled = false;
+                clearAllDataMenuItem.Enabled = false;
+            }
+            else
+            {
+                // RowCount counts the grid's new-row line when adding rows is allowed, so a
+                // count of 1 means there are no data rows.
+                if (grdResx.RowCount <= 1)
                 {
-                    loadAdditionalMenuItem.Enabled = false;
-                    loadPatchToolStripMenuItem.Enabled = false;
-                    saveMenuItem.Enabled = false;
-                    saveAsMenuItem.Enabled = false;
                     findToolStripMenuItem.Enabled = false;
+                    findPreviousToolStripMenuItem.Enabled = false;
+                    findNextToolStripMenuItem.Enabled = false;
                     removeFileMenuItem.Enabled = false;
                     removeEmptyRowsMenuItem.Enabled = false;
-                    addLanguageMenuItem.Enabled = false;
-                    removeLanguageMenuItem.Enabled = false;
                     removeKeysMenuItem.Enabled = false;
                     copyDefaultValueMenuItem.Enabled = false;
-                    findNextToolStripMenuItem.Enabled = false;
-                    findPreviousToolStripMenuItem.Enabled = false;
-                    pluginsToolStripMenuItem.Enabled = false;
-                    clearAllDataMenuItem.Enabled = false;
-                }
-                else
-                {
-                    // RowCount counts the grid's new-row line when adding rows is allowed, so a
-                    // count of 1 means there are no data rows.
-                    if (grdResx.RowCount <= 1)
-                    {
-                        findToolStripMenuItem.Enabled = false;
-                        findPreviousToolStripMenuItem.Enabled = false;
-                        findNextToolStripMenuItem.Enabled = false;
-                        removeFileMenuItem.Enabled = false;
-                        removeEmptyRowsMenuItem.Enabled = false;
-                        removeKeysMenuItem.Enabled = false;
-                        copyDefaultValueMenuItem.Enabled = false;
-                    }
-
-                    // Search, copying default values and removing languages all need at least one
-                    // column.
-                    if (grdResx.ColumnCount == 0)
-                    {
-                        findToolStripMenuItem.Enabled = false;
-                        findPreviousToolStripMenuItem.Enabled = false;
-                        findNextToolStripMenuItem.Enabled = false;
-                        copyDefaultValueMenuItem.Enabled = false;
-                        removeLanguageMenuItem.Enabled = false;
-                    }
-
-                    // Removing files matches rows on both Directory and File, so both columns must
-                    // exist.
-                    if (!(grdResx.Columns.Contains("Directory") && grdResx.Columns.Contains("File")))
-                    {
-                        removeFileMenuItem.Enabled = false;
-                    }
-
-                    // Removing keys reads the Key column of every row.
-                    if (!grdResx.Columns.Contains("Key"))
-                    {
-                        removeKeysMenuItem.Enabled = false;
-                    }
-
-                    // Copying default values reads the "Default value" column as its source.
-                    if (!grdResx.Columns.Contains("Default value"))
-                    {
-                        copyDefaultValueMenuItem.Enabled = false;
-                    }
                 }
 
-                // Undo depends only on undoData, not on whether a table is bound, so undo is
-                // available after ClearData only if undoData was set again.
-                if (undoData == null)
+                // Search, copying default values and removing languages all need at least one
+                // column.
+                if (grdResx.ColumnCount == 0)
                 {
-                    undoToolStripMenuItem.Enabled = false;
-                }
-
-                // Find next and find previous reuse lastFindStrings[0], so they need at least one
-                // earlier search.
-                if (lastFindStrings.Count == 0)
-                {
+                    findToolStripMenuItem.Enabled = false;
                     findPreviousToolStripMenuItem.Enabled = false;
                     findNextToolStripMenuItem.Enabled = false;
+                    copyDefaultValueMenuItem.Enabled = false;
+                    removeLanguageMenuItem.Enabled = false;
                 }
 
-                // The title reads "AppName [TypeName] [* location]". The "* " marks unsaved
-                // changes, so NeedsSave must be set before Enablings runs. The case labels are the
-                // upper-cased class names of the load and save info objects, so renaming one of
-                // those classes silently drops its title.
-                if (lastLoadedInfo != null)
+                // Removing files matches rows on both Directory and File, so both columns must
+                // exist.
+                if (!(grdResx.Columns.Contains("Directory") && grdResx.Columns.Contains("File")))
                 {
-                    string loadType = lastLoadedInfo.GetType().Name;
-                    switch (loadType.ToUpper())
-                    {
-                        case "RESXGROUPDATA":
-                            ResxGroupData resxGroup = (ResxGroupData)lastLoadedInfo;
-                            Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, resxGroup.Directory);
-                            break;
-                        case "RESXDATA":
-                            ResxData resx = (ResxData)lastLoadedInfo;
-                            Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, resx.Path);
-                            break;
-                        case "RESOURCEGROUPDATA":
-                            ResourceGroupData resourceGroup = (ResourceGroupData)lastLoadedInfo;
-                            Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, resourceGroup.Directory);
-                            break;
-                        case "RESOURCEDATA":
-                            ResourceData resource = (ResourceData)lastLoadedInfo;
-                            Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, resource.Path);
-                            break;
-                        case "CSVDATA":
-                            CsvData csv = (CsvData)lastLoadedInfo;
-                            Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, csv.Path);
-                            break;
-                        case "XMLDATA":
-                            XmlData xml = (XmlData)lastLoadedInfo;
-                            Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, xml.Path);
-                            break;
-                        case "ANDROIDGROUPDATA":
-                            AndroidGroupData android = (AndroidGroupData)lastLoadedInfo;
-                            Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, android.Directory);
-                            break;
-                        case "BLACKBERRYGROUPDATA":
-                            BlackberryGroupData blackberry = (BlackberryGroupData)lastLoadedInfo;
-                            Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, blackberry.Directory);
-                            break;
-                    }
+                    removeFileMenuItem.Enabled = false;
                 }
-                else
+
+                // Removing keys reads the Key column of every row.
+                if (!grdResx.Columns.Contains("Key"))
                 {
-                    // Without load info Save has no target, so only Save As can write the data.
-                    Text = Properties.Settings.Default.AppName;
-                    saveMenuItem.Enabled = false;
+                    removeKeysMenuItem.Enabled = false;
                 }
 
-                // Example: 120 data rows plus the new-row line and 15 rows held back by filters
-                // show "121 items 15 filtered".
-                lblNrRows.Text = string.Format("{0} items {1} filtered", grdResx.RowCount, (filteredData == null)? 0 : filteredData.Rows.Count);
-
-                // A missing registration ends the application. This runs during Load too, so the
-                // return skips the title and toolbar updates for a form that is closing.
-                if (RegisterInfo == null)
-                {
-                    System.Windows.Forms.MessageBox.Show(this, "Could not load register info", Properties.Settings.Default.AppName,
-                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-
-                    Close();
-                    return;
-                }
-
-                // When the registration email equals this fixed address, copying default values
-                // stays off even if the checks above allowed it, and the activate and purchase
-                // items are shown instead of the serial items.
-                if (RegisterInfo.Email.Equals("register@vendor.example", StringComparison.InvariantCultureIgnoreCase))
+                // Copying default values reads the "Default value" column as its source.
+                if (!grdResx.Columns.Contains("Default value"))
                 {
                     copyDefaultValueMenuItem.Enabled = false;
-                    activateLicenseToolStripMenuItem.Visible = true;
-                    purchaseLicenseToolStripMenuItem.Visible = true;
-                    changeSerialToolStripMenuItem.Visible = false;
-                    purchaseAnotherLicenseToolStripMenuItem.Visible = false;
                 }
-                else
-                {
-                    activateLicenseToolStripMenuItem.Visible = false;
-                    purchaseLicenseToolStripMenuItem.Visible = false;
-                    changeSerialToolStripMenuItem.Visible = true;
-                    purchaseAnotherLicenseToolStripMenuItem.Visible = true;
-                }
-
-                // The toolbar buttons copy the final menu states, so these lines must stay after
-                // every menu decision above.
-                tsbLoadAdditional.Enabled = loadAdditionalMenuItem.Enabled;
-                tsbLoadPatch.Enabled = loadPatchToolStripMenuItem.Enabled;
-                tsbSave.Enabled = saveMenuItem.Enabled;
-                tsbSaveAs.Enabled = saveAsMenuItem.Enabled;
-                tsbFind.Enabled = findToolStripMenuItem.Enabled;
-                tsbFindPrev.Enabled = findPreviousToolStripMenuItem.Enabled;
-                tsbFindNext.Enabled = findNextToolStripMenuItem.Enabled;
-                tsbFiltersEnabled.Checked = enableFiltersToolStripMenuItem.Checked;
-                tsbRemoveFiles.Enabled = removeFileMenuItem.Enabled;
-                tsbRemoveEmptyRows.Enabled = removeEmptyRowsMenuItem.Enabled;
-                tsbAddLanguage.Enabled = addLanguageMenuItem.Enabled;
-                tsbRemoveLanguageColumn.Enabled = removeLanguageMenuItem.Enabled;
-                tsbRemoveKeys.Enabled = removeKeysMenuItem.Enabled;
-                tsbClearAllData.Enabled = clearAllDataMenuItem.Enabled;
-                tsbUndo.Enabled = undoToolStripMenuItem.Enabled;
             }
+
+            // Undo depends only on undoData, not on whether a table is bound, so undo is
+            // available after ClearData only if undoData was set again.
+            if (undoData == null)
+            {
+                undoToolStripMenuItem.Enabled = false;
+            }
+
+            // Find next and find previous reuse lastFindStrings[0], so they need at least one
+            // earlier search.
+            if (lastFindStrings.Count == 0)
+            {
+                findPreviousToolStripMenuItem.Enabled = false;
+                findNextToolStripMenuItem.Enabled = false;
+            }
+
+            // The title reads "AppName [TypeName] [* location]". The "* " marks unsaved
+            // changes, so NeedsSave must be set before Enablings runs. The case labels are the
+            // upper-cased class names of the load and save info objects, so renaming one of
+            // those classes silently drops its title.
+            if (lastLoadedInfo != null)
+            {
+                string loadType = lastLoadedInfo.GetType().Name;
+                switch (loadType.ToUpper())
+                {
+                    case "RESXGROUPDATA":
+                        ResxGroupData resxGroup = (ResxGroupData)lastLoadedInfo;
+                        Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, resxGroup.Directory);
+                        break;
+                    case "RESXDATA":
+                        ResxData resx = (ResxData)lastLoadedInfo;
+                        Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, resx.Path);
+                        break;
+                    case "RESOURCEGROUPDATA":
+                        ResourceGroupData resourceGroup = (ResourceGroupData)lastLoadedInfo;
+                        Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, resourceGroup.Directory);
+                        break;
+                    case "RESOURCEDATA":
+                        ResourceData resource = (ResourceData)lastLoadedInfo;
+                        Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, resource.Path);
+                        break;
+                    case "CSVDATA":
+                        CsvData csv = (CsvData)lastLoadedInfo;
+                        Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, csv.Path);
+                        break;
+                    case "XMLDATA":
+                        XmlData xml = (XmlData)lastLoadedInfo;
+                        Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, xml.Path);
+                        break;
+                    case "ANDROIDGROUPDATA":
+                        AndroidGroupData android = (AndroidGroupData)lastLoadedInfo;
+                        Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, android.Directory);
+                        break;
+                    case "BLACKBERRYGROUPDATA":
+                        BlackberryGroupData blackberry = (BlackberryGroupData)lastLoadedInfo;
+                        Text = string.Format("{0} [{1}] [{2}{3}]", Properties.Settings.Default.AppName, loadType, (NeedsSave) ? "* " : string.Empty, blackberry.Directory);
+                        break;
+                }
+            }
+            else
+            {
+                // Without load info Save has no target, so only Save As can write the data.
+                Text = Properties.Settings.Default.AppName;
+                saveMenuItem.Enabled = false;
+            }
+
+            // Example: 120 data rows plus the new-row line and 15 rows held back by filters
+            // show "121 items 15 filtered".
+            lblNrRows.Text = string.Format("{0} items {1} filtered", grdResx.RowCount, (filteredData == null)? 0 : filteredData.Rows.Count);
+
+            // A missing registration ends the application. This runs during Load too, so the
+            // return skips the title and toolbar updates for a form that is closing.
+            if (RegisterInfo == null)
+            {
+                MessageBox.Show(this, "Could not load register info", Properties.Settings.Default.AppName,
+                MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+
+                Close();
+                return;
+            }
+
+            // When the registration email equals this fixed address, copying default values
+            // stays off even if the checks above allowed it, and the activate and purchase
+            // items are shown instead of the serial items.
+            if (RegisterInfo.Email.Equals("register@vendor.example", StringComparison.InvariantCultureIgnoreCase))
+            {
+                copyDefaultValueMenuItem.Enabled = false;
+                activateLicenseToolStripMenuItem.Visible = true;
+                purchaseLicenseToolStripMenuItem.Visible = true;
+                changeSerialToolStripMenuItem.Visible = false;
+                purchaseAnotherLicenseToolStripMenuItem.Visible = false;
+            }
+            else
+            {
+                activateLicenseToolStripMenuItem.Visible = false;
+                purchaseLicenseToolStripMenuItem.Visible = false;
+                changeSerialToolStripMenuItem.Visible = true;
+                purchaseAnotherLicenseToolStripMenuItem.Visible = true;
+            }
+
+            // The toolbar buttons copy the final menu states, so these lines must stay after
+            // every menu decision above.
+            tsbLoadAdditional.Enabled = loadAdditionalMenuItem.Enabled;
+            tsbLoadPatch.Enabled = loadPatchToolStripMenuItem.Enabled;
+            tsbSave.Enabled = saveMenuItem.Enabled;
+            tsbSaveAs.Enabled = saveAsMenuItem.Enabled;
+            tsbFind.Enabled = findToolStripMenuItem.Enabled;
+            tsbFindPrev.Enabled = findPreviousToolStripMenuItem.Enabled;
+            tsbFindNext.Enabled = findNextToolStripMenuItem.Enabled;
+            tsbFiltersEnabled.Checked = enableFiltersToolStripMenuItem.Checked;
+            tsbRemoveFiles.Enabled = removeFileMenuItem.Enabled;
+            tsbRemoveEmptyRows.Enabled = removeEmptyRowsMenuItem.Enabled;
+            tsbAddLanguage.Enabled = addLanguageMenuItem.Enabled;
+            tsbRemoveLanguageColumn.Enabled = removeLanguageMenuItem.Enabled;
+            tsbRemoveKeys.Enabled = removeKeysMenuItem.Enabled;
+            tsbClearAllData.Enabled = clearAllDataMenuItem.Enabled;
+            tsbUndo.Enabled = undoToolStripMenuItem.Enabled;
         }
 
         /// <summary>
@@ -676,10 +674,10 @@ namespace QuaneVan
                     // i runs from cnt down to 0, so progress rises from 0 to 100. Example: cnt = 4
                     // gives 0, 25, 50, 75, 100. A single row (cnt = 0) reports 100 directly
                     // instead of dividing 0 by 0.
-                    int aux = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
+                    int progress = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
                     // ReportProgress is valid here because this method only runs inside the
                     // worker's DoWork.
-                    bgWorkerMain.ReportProgress(aux);
+                    bgWorkerMain.ReportProgress(progress);
                 }
 
                 // Committing removes the deleted rows from the table and also marks every
@@ -854,7 +852,7 @@ namespace QuaneVan
 
             // This is reached only when no cell in the searched direction matched. The current
             // cell stays where it was.
-            System.Windows.Forms.MessageBox.Show(this, string.Format("The search term '{0}' was not found.", searchValue), Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(this, string.Format("The search term '{0}' was not found.", searchValue), Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -978,7 +976,7 @@ namespace QuaneVan
             // saving.
             if (NeedsSave)
             {
-                DialogResult result = System.Windows.Forms.MessageBox.Show(this, "Do you want to save the changes you made?", Properties.Settings.Default.AppName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                DialogResult result = MessageBox.Show(this, "Do you want to save the changes you made?", Properties.Settings.Default.AppName, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.Cancel)
                 {
                     e.Cancel = true;
@@ -1026,7 +1024,7 @@ namespace QuaneVan
         /// <param name="e">The arguments</param>
         private void resetSettingsMenuItem_Click(object sender, EventArgs e)
         {
-            if (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to reset settings to default?", Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(this, "Are you sure you wish to reset settings to default?", Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The reset values are only held in memory. They reach disk when SaveForm runs on
                 // close. The filter flag is not reset.
@@ -1087,7 +1085,7 @@ namespace QuaneVan
         /// <param name="e">The associated event arguments</param>
         private void removeAllRowsMenuItem_Click(object sender, EventArgs e)
         {
-            if (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish remove the loaded data?", Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(this, "Are you sure you wish remove the loaded data?", Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // dataNeedsCleared is true, so StartJob drops the table, the load info and undo.
                 // EndJob with false leaves nothing to save.
@@ -1145,9 +1143,9 @@ namespace QuaneVan
         {
             // The merge works on a copy, and the grid keeps the old table until the copy is bound
             // below.
-            DataTable aux = ((DataTable)grdResx.DataSource).Copy();
+            DataTable mergedData = ((DataTable)grdResx.DataSource).Copy();
             bool loaded = false;
-            if (aux != null)
+            if (mergedData != null)
             {
                 FrmLoad frmLoadAdditional = new FrmLoad();
                 frmLoadAdditional.Mode = Enums.LoadModes.Additional;
@@ -1160,7 +1158,7 @@ namespace QuaneVan
                     // Only the four formats below replace this empty table. For any other format
                     // it stays empty and fails the column check unless the loaded data also has no
                     // columns.
-                    DataTable additional = new DataTable(InititalTableName);
+                    DataTable additional = new DataTable(InitialTableName);
 
                     switch (frmLoadAdditional.SelectedFormat)
                     {
@@ -1168,7 +1166,7 @@ namespace QuaneVan
                             additional = ResxMngr.Instance.LoadAllResxData(frmLoadAdditional.ResxGroupInfo.Directory, frmLoadAdditional.ResxGroupInfo.Recursive);
                             break;
                         case Enums.Format.Csv:
-                            additional = Singleton<CsvMngr>.Instance.ReadCsv(frmLoadAdditional.CsvFileInfo.Path);
+                            additional = CsvMngr.Instance.ReadCsv(frmLoadAdditional.CsvFileInfo.Path);
                             break;
                         case Enums.Format.Resx:
                             additional = ResxMngr.Instance.LoadResxData(frmLoadAdditional.ResxFileInfo.Path);
@@ -1183,15 +1181,15 @@ namespace QuaneVan
                         // The loaded data must have the same number of columns, in the same order,
                         // with the same case-sensitive names.
                         bool columnsAreIdentical = true;
-                        if (additional.Columns.Count != aux.Columns.Count)
+                        if (additional.Columns.Count != mergedData.Columns.Count)
                         {
                             columnsAreIdentical = false;
                         }
                         else
                         {
-                            for (int i = 0; i < aux.Columns.Count; i++)
+                            for (int i = 0; i < mergedData.Columns.Count; i++)
                             {
-                                if (!additional.Columns[i].ColumnName.Equals(aux.Columns[i].ColumnName))
+                                if (!additional.Columns[i].ColumnName.Equals(mergedData.Columns[i].ColumnName))
                                 {
                                     columnsAreIdentical = false;
                                     break;
@@ -1208,25 +1206,25 @@ namespace QuaneVan
                             // keys already exist are appended again, not merged.
                             foreach (DataRow dr in rows)
                             {    
-                                aux.ImportRow(dr);
+                                mergedData.ImportRow(dr);
                             }
                             loaded = true;
                         }
                         else
                         {
-                            System.Windows.Forms.MessageBox.Show(this, "Data could not be loaded because the new data structure is not the same.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(this, "Data could not be loaded because the new data structure is not the same.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
                     else
                     {
-                        System.Windows.Forms.MessageBox.Show(this, "Data could not be loaded.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(this, "Data could not be loaded.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
 
                 tsProgressbar.Value = 100;
                 Refresh();
 
-                grdResx.DataSource = aux;
+                grdResx.DataSource = mergedData;
                 if (grdResx.Columns.Contains("File"))
                 {
                     // After a merge the rows are sorted by File, descending, unlike a full load,
@@ -1267,7 +1265,7 @@ namespace QuaneVan
                 if (dataToBeModified.Columns.Count > 0)
                 {
                     FrmSelectLang2Remove frm = new FrmSelectLang2Remove();
-                    frm.DataSource = (DataTable)grdResx.DataSource;
+                    frm.DataSource = dataToBeModified;
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         Busy = true;
@@ -1504,10 +1502,9 @@ namespace QuaneVan
             {
                 if (dataTable.Columns.Contains("Nr"))
                 {
-                    int maxUsed = 0;
                     // The new Nr is one above the largest existing Nr. Example: if the rows hold 1
                     // to 7, the added row gets 8.
-                    maxUsed = Singleton<DataMngr>.Instance.MaxValueFromColumn(dataTable, "Nr") + 1;
+                    int maxUsed = DataMngr.Instance.MaxValueFromColumn(dataTable, "Nr") + 1;
 
                     // UserAddedRow passes the fresh new-row line, so the row the user just started
                     // is the one before it.
@@ -1580,7 +1577,7 @@ namespace QuaneVan
         /// </summary>
         /// <param name="sender">The sender object</param>
         /// <param name="e">The associated event arguments</param>
-        private void grdResx_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
+        private void grdResx_DragEnter(object sender, DragEventArgs e)
         {
             // Only file drops are accepted as a drag effect.
             if (e.Data.GetDataPresent(DataFormats.FileDrop, false))
@@ -1592,9 +1589,9 @@ namespace QuaneVan
         /// </summary>
         /// <param name="sender">The sender object</param>
         /// <param name="e">The associated event arguments</param>
-        private void grdResx_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+        private void grdResx_DragDrop(object sender, DragEventArgs e)
         {
-            System.Windows.Forms.MessageBox.Show(this, "This functionality is not yet implemented.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(this, "This functionality is not yet implemented.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
         /// <summary>
@@ -1604,7 +1601,7 @@ namespace QuaneVan
         /// <param name="e">The associated event arguments</param>
         private void grdResx_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            System.Windows.Forms.MessageBox.Show(this, "Invalid data entered. Please make sure the data is entered in the correct format. ", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(this, "Invalid data entered. Please make sure the data is entered in the correct format. ", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             // Handling DataError here replaces the grid's default error dialog with this message.
             e.Cancel = true;
         }
@@ -1618,11 +1615,11 @@ namespace QuaneVan
         {
             if (e.Control)
             {
-                if ((e.KeyCode == System.Windows.Forms.Keys.V) && (Clipboard.ContainsText()))
+                if ((e.KeyCode == Keys.V) && (Clipboard.ContainsText()))
                 {
                     // Ctrl+V writes the clipboard text straight into the cell value. It does not
                     // go through edit mode, so CellEndEdit is not raised.
-                    grdResx.CurrentCell.Value = Clipboard.GetText(System.Windows.Forms.TextDataFormat.Text);
+                    grdResx.CurrentCell.Value = Clipboard.GetText(TextDataFormat.Text);
                 }
             }
         }
@@ -1659,7 +1656,7 @@ namespace QuaneVan
                         if (fi.Directory == null)
                         {
                             log.ErrorFormat("Error getting fileinfo '{0}'", fi.ToString());
-                            System.Windows.Forms.MessageBox.Show(this, "Could not load .Resx file, maybe path was incorrect.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(this, "Could not load .Resx file, maybe path was incorrect.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             Busy = false;
                             NeedsSave = false;
                             Enablings();
@@ -1687,7 +1684,7 @@ namespace QuaneVan
                         if (fi2.Directory == null)
                         {
                             log.ErrorFormat("Error getting fileinfo '{0}'", fi2.ToString());
-                            System.Windows.Forms.MessageBox.Show(this, "Could not load .Resource file, maybe path was incorrect.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(this, "Could not load .Resource file, maybe path was incorrect.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             Busy = false;
                             NeedsSave = false;
                             Enablings();
@@ -1739,7 +1736,7 @@ namespace QuaneVan
         {
             // This runs on the worker thread. The switch keys on the upper-cased class name of the
             // info object, and a type not listed keeps the empty table made here.
-            DataTable toBeLoaded = new DataTable(InititalTableName);
+            DataTable toBeLoaded = new DataTable(InitialTableName);
             object info = e.Argument;
             string infoType = info.GetType().Name;
 
@@ -1766,7 +1763,7 @@ namespace QuaneVan
                     break;
                 case "CSVDATA":
                     CsvData csvData = (CsvData)info;
-                    toBeLoaded = Singleton<CsvMngr>.Instance.ReadCsv(csvData.Path);
+                    toBeLoaded = CsvMngr.Instance.ReadCsv(csvData.Path);
                     break;
                 case "XMLDATA":
                     XmlData xmlData = (XmlData)info;
@@ -1774,7 +1771,7 @@ namespace QuaneVan
                     break;
                 case "ANDROIDGROUPDATA":
                     AndroidGroupData andData = (AndroidGroupData)info;
-                    toBeLoaded = Singleton<AndroidManager>.Instance.LoadAllAndroidTextResourceXml(andData.Directory, andData.Recursive);
+                    toBeLoaded = AndroidManager.Instance.LoadAllAndroidTextResourceXml(andData.Directory, andData.Recursive);
                     break;
                 case "BLACKBERRYGROUPDATA":
                     break;
@@ -1787,7 +1784,7 @@ namespace QuaneVan
             {
                 // The filters are read from the filter file path and matched against the "File"
                 // column. The table is passed by ref and may be replaced.
-                Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref toBeLoaded, ref filteredData, Properties.Settings.Default.FilterFilePath, "File");
+                DataMngr.Instance.ApplyFiltersToDataTable(ref toBeLoaded, ref filteredData, Properties.Settings.Default.FilterFilePath, "File");
             }
 
             // The result is null when a manager returned null, and the completed handler reports
@@ -1809,7 +1806,7 @@ namespace QuaneVan
                 DataTable dataTable = (DataTable)e.Result;
                 if (dataTable == null)
                 {
-                    System.Windows.Forms.MessageBox.Show(this, "Data could not be loaded. This could be caused by the following reasons:" + Environment.NewLine + "- You do not have access to some of the files" + Environment.NewLine + "- Invalid path was supplied" + Environment.NewLine + "- Other reasons", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(this, "Data could not be loaded. This could be caused by the following reasons:" + Environment.NewLine + "- You do not have access to some of the files" + Environment.NewLine + "- Invalid path was supplied" + Environment.NewLine + "- Other reasons", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 else
                 {
@@ -1955,10 +1952,10 @@ namespace QuaneVan
                         break;
                     case "CSVDATA":
                         CsvData csvData = (CsvData)saveInfo;
-                        // The separator is picked by index into Enums.CvsSeparators, so
+                        // The separator is picked by index into Enums.CsvSeparators, so
                         // SeparatorIndex must be a valid index there. The last argument caps how
                         // many rows the CSV saver scans.
-                        dataSaved = Singleton<CsvMngr>.Instance.SaveCsv(saving, csvData.Path, Enums.CvsSeparators[csvData.SeparatorIndex], csvData.IncludeHeaders, Properties.Settings.Default.MaxNrCvsRowsToScan);
+                        dataSaved = CsvMngr.Instance.SaveCsv(saving, csvData.Path, Enums.CsvSeparators[csvData.SeparatorIndex], csvData.IncludeHeaders, Properties.Settings.Default.MaxNrCvsRowsToScan);
                         break;
                     case "XMLDATA":
                         XmlData xmlData = (XmlData)saveInfo;
@@ -1967,11 +1964,10 @@ namespace QuaneVan
                     case "ANDROIDGROUPDATA":
                     case "ANDROIDDATA":
                         AndroidGroupData andData = (AndroidGroupData)saveInfo;
-                        dataSaved = Singleton<AndroidManager>.Instance.SaveAndroidGroup(saving, andData.Directory);
+                        dataSaved = AndroidManager.Instance.SaveAndroidGroup(saving, andData.Directory);
                         break;
                     case "BLACKBERRYGROUPDATA":
                     case "BLACKBERRYDATA":
-                        BlackberryGroupData blackberryData = (BlackberryGroupData)saveInfo;
                         break;
                 }
             }
@@ -1995,12 +1991,12 @@ namespace QuaneVan
                 saved = (bool)e.Result;
                 if (!saved)
                 {
-                    System.Windows.Forms.MessageBox.Show(this, "Data was NOT saved. Maybe some necessary columns are missing", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(this, "Data was NOT saved. Maybe some necessary columns are missing", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(this, "Save canceled", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(this, "Save canceled", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             // These removals must match the attachments made by both Save and
@@ -2037,7 +2033,7 @@ namespace QuaneVan
             DataTable dataTable = (DataTable)grdResx.DataSource;
             if (dataTable != null)
             {
-                if (System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish remove the empty rows (ones that do not have value in any language)?", Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(this, "Are you sure you wish remove the empty rows (ones that do not have value in any language)?", Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     Busy = true;
                     SetStatus("Removing empty rows...", Properties.Resources.RemoveEmptyRow, false);
@@ -2065,9 +2061,7 @@ namespace QuaneVan
         private void Event_RemoveEmptyRows(object sender, DoWorkEventArgs e)
         {
             DataTable dataTable = (DataTable)e.Argument;
-            DataTable res = RemoveEmptyRows(dataTable);
-
-            e.Result = res;
+            e.Result = RemoveEmptyRows(dataTable);
         }
 
         /// <summary>
@@ -2077,7 +2071,7 @@ namespace QuaneVan
         /// <param name="e">The event args</param>
         private void Event_RemovedEmptyRows(object sender, RunWorkerCompletedEventArgs e)
         {
-            grdResx.DataSource = (DataTable)e.Result;
+            grdResx.DataSource = e.Result;
 
             bgWorkerMain.DoWork -= Event_RemoveEmptyRows;
             bgWorkerMain.RunWorkerCompleted -= Event_RemovedEmptyRows;
@@ -2138,7 +2132,7 @@ namespace QuaneVan
             {
                 grdResx.DataSource = null;
                 int cnt = tempTable.Rows.Count - 1;
-                int val = 0;
+                int progress = 0;
 				
 				DataRow[] rows = new DataRow[tempTable.Rows.Count];
 				tempTable.Rows.CopyTo(rows, 0);
@@ -2152,8 +2146,8 @@ namespace QuaneVan
 
                     // This uses the same 0→100 formula as RemoveEmptyRows. Example: cnt = 2 gives
                     // 0, 50, 100.
-                    val = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
-                    bgWorkerMain.ReportProgress(val);
+                    progress = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
+                    bgWorkerMain.ReportProgress(progress);
                 }
 
                 tempTable.AcceptChanges();
@@ -2172,8 +2166,7 @@ namespace QuaneVan
         /// <param name="e">The event args</param>
         private void Event_RemovedFile(object sender, RunWorkerCompletedEventArgs e)
         {
-            DataTable newData = (DataTable)e.Result;
-            grdResx.DataSource = newData;
+            grdResx.DataSource = e.Result;
             AutoSizeGridColumns();
 
             bgWorkerMain.DoWork -= Event_RemoveFile;
@@ -2234,7 +2227,7 @@ namespace QuaneVan
             List<string> selectedKeys = (List<string>)e.Argument;
 
             int cnt = tempTable.Rows.Count - 1;
-            int val = 0;
+            int progress = 0;
 
 			DataRow[] rows = new DataRow[tempTable.Rows.Count];
 			tempTable.Rows.CopyTo(rows, 0);
@@ -2247,8 +2240,8 @@ namespace QuaneVan
                     tempTable.Rows[i].Delete();
                 }
 
-                val = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
-                bgWorkerMain.ReportProgress(val);
+                progress = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
+                bgWorkerMain.ReportProgress(progress);
             }
 
             // Commits the deletions before the copy is taken, so the copy holds only the remaining
@@ -2265,8 +2258,7 @@ namespace QuaneVan
         /// <param name="e">The event args</param>
         private void Event_RemovedKeys(object sender, RunWorkerCompletedEventArgs e)
         {
-            DataTable newData = (DataTable)e.Result;
-            grdResx.DataSource = newData;
+            grdResx.DataSource = e.Result;
             AutoSizeGridColumns();
 
             bgWorkerMain.DoWork -= Event_RemoveKeys;
@@ -2352,9 +2344,9 @@ namespace QuaneVan
 
             // Progress rises with each row, processed ÷ rows × 100. Example: 4 rows give 25, 50,
             // 75, 100. With no rows the loop never runs, so there is no division by zero.
-            int avg = tempTable.Rows.Count;
+            int rowCount = tempTable.Rows.Count;
             int indexProcessed = 0;
-            int val = 0;
+            int progress = 0;
             
 			DataRow[] rows = new DataRow[tempTable.Rows.Count];
 			tempTable.Rows.CopyTo(rows, 0);
@@ -2370,9 +2362,9 @@ namespace QuaneVan
 				}
 				indexProcessed++;
 
-				val = (int)((indexProcessed / (double)avg) * 100);
+				progress = (int)((indexProcessed / (double)rowCount) * 100);
 
-				bgWorkerMain.ReportProgress(val);
+				bgWorkerMain.ReportProgress(progress);
 			}
             
             e.Result = tempTable.Copy();
@@ -2387,7 +2379,7 @@ namespace QuaneVan
         private void Event_CopiedDefaultValues(object sender, RunWorkerCompletedEventArgs e)
         {
             SetStatus("Displaying data...", Properties.Resources.CopyDefaultValues, false);
-            grdResx.DataSource = (DataTable)e.Result;
+            grdResx.DataSource = e.Result;
             AutoSizeGridColumns();
 
             bgWorkerMain.DoWork -= Event_CopyDefaultValues;
@@ -2459,7 +2451,7 @@ namespace QuaneVan
                 }
 
                 List<string> cultures = GetCultures(dataTable);
-                int val = 0;
+                int progress = 0;
 
 				for (int i = 0; i < dataTable.Rows.Count; i++)
 				{
@@ -2476,8 +2468,8 @@ namespace QuaneVan
 						}
 					}
 
-					val = (int)((i + 1) / (double)dataTable.Rows.Count * 100);
-					bgWorkerMain.ReportProgress(val);
+					progress = (int)((i + 1) / (double)dataTable.Rows.Count * 100);
+					bgWorkerMain.ReportProgress(progress);
 				}
 			}
 
@@ -2492,8 +2484,7 @@ namespace QuaneVan
         /// <param name="e">The event args</param>
         private void Event_CopiedDefaultValues2EmptyCells(object sender, RunWorkerCompletedEventArgs e)
         {
-            DataTable dataTable = (DataTable)e.Result;
-            grdResx.DataSource = dataTable;
+            grdResx.DataSource = e.Result;
             AutoSizeGridColumns();
 
             bgWorkerMain.DoWork -= Event_CopyDefaultValues2EmptyCells;
@@ -2594,13 +2585,11 @@ namespace QuaneVan
             // The grid is unbound while rows move between the tables, as the other jobs do, so it
             // does not keep a current cell on a row that the filters take away.
             grdResx.DataSource = null;
-            Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref originalData, ref filteredData, filters, "File");
+            DataMngr.Instance.ApplyFiltersToDataTable(ref originalData, ref filteredData, filters, "File");
             grdResx.DataSource = originalData;
 
             // Any bound table marks the data as changed after filters are toggled.
-            bool dataEmpty = grdResx.DataSource == null;
-
-            EndJob(true, (enableFiltersToolStripMenuItem.Checked) ? "Filters turned on" : "Filters turned off", !dataEmpty);
+            EndJob(true, (enableFiltersToolStripMenuItem.Checked) ? "Filters turned on" : "Filters turned off", grdResx.DataSource != null);
         }
 
         /// <summary>
@@ -2630,16 +2619,12 @@ namespace QuaneVan
                         if (fi.Directory == null)
                         {
                             log.ErrorFormat("Error getting fileinfo '{0}'", fi.ToString());
-                            System.Windows.Forms.MessageBox.Show(this, "Could not load .Resx file, maybe path was incorrect.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(this, "Could not load .Resx file, maybe path was incorrect.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             Busy = false;
                             NeedsSave = false;
                             Enablings();
 
                             return;
-                        }
-                        else
-                        {
-                            new ResxGroupData(fi.Directory.FullName, true);
                         }
                         break;
                     case Enums.Format.ResourceGroup:
@@ -2653,16 +2638,12 @@ namespace QuaneVan
                         if (fi2.Directory == null)
                         {
                             log.ErrorFormat("Error getting fileinfo '{0}'", fi2.ToString());
-                            System.Windows.Forms.MessageBox.Show(this, "Could not load .Resource file, maybe path was incorrect.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(this, "Could not load .Resource file, maybe path was incorrect.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             Busy = false;
                             NeedsSave = false;
                             Enablings();
 
                             return;
-                        }
-                        else
-                        {
-                            new ResourceGroupData(fi2.Directory.FullName, true);
                         }
                         break;
                     case Enums.Format.Csv:
@@ -2696,7 +2677,7 @@ namespace QuaneVan
         /// <param name="e">The event args</param>
         private void Event_LoadPatchData(object sender, DoWorkEventArgs e)
         {
-            DataTable toBeLoaded = new DataTable(InititalTableName);
+            DataTable toBeLoaded = new DataTable(InitialTableName);
             object info = e.Argument;
             string infoType = info.GetType().Name;
 
@@ -2720,7 +2701,7 @@ namespace QuaneVan
                     break;
                 case "CSVDATA":
                     CsvData csvData = (CsvData)info;
-                    toBeLoaded = Singleton<CsvMngr>.Instance.ReadCsv(csvData.Path);
+                    toBeLoaded = CsvMngr.Instance.ReadCsv(csvData.Path);
                     break;
                 case "XMLDATA":
                     XmlData xmlData = (XmlData)info;
@@ -2733,7 +2714,7 @@ namespace QuaneVan
             {
                 // load unfiltered data
                 patchedData = (DataTable)grdResx.DataSource;
-                Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref patchedData, ref filteredData, string.Empty, "File");
+                DataMngr.Instance.ApplyFiltersToDataTable(ref patchedData, ref filteredData, string.Empty, "File");
 
                 // apply patch
                 List<string> ids = new List<string>();
@@ -2761,7 +2742,7 @@ namespace QuaneVan
                     // before stay hidden.
                     if (enableFiltersToolStripMenuItem.Checked)
                     {
-                        Singleton<DataMngr>.Instance.ApplyFiltersToDataTable(ref patchedData, ref filteredData, Properties.Settings.Default.FilterFilePath, "File");
+                        DataMngr.Instance.ApplyFiltersToDataTable(ref patchedData, ref filteredData, Properties.Settings.Default.FilterFilePath, "File");
                     }
                 }
             }
@@ -2785,7 +2766,7 @@ namespace QuaneVan
                 DataTable dataTable = (DataTable)e.Result;
                 if (dataTable == null)
                 {
-                    System.Windows.Forms.MessageBox.Show(this, "Patch data could not be loaded. This could be caused by the following reasons:" + Environment.NewLine + "- You do not have access to some of the files" + Environment.NewLine + "- Invalid path was supplied" + Environment.NewLine + "- Other reasons", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(this, "Patch data could not be loaded. This could be caused by the following reasons:" + Environment.NewLine + "- You do not have access to some of the files" + Environment.NewLine + "- Invalid path was supplied" + Environment.NewLine + "- Other reasons", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                     bgWorkerMain.DoWork -= Event_LoadPatchData;
                     bgWorkerMain.RunWorkerCompleted -= Event_LoadedPatchData;
@@ -2837,7 +2818,7 @@ namespace QuaneVan
         /// </summary>
         /// <param name="sender">The sender object</param>
         /// <param name="e">The event args</param>
-        private void contextMenuStripGrid_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        private void contextMenuStripGrid_Opening(object sender, CancelEventArgs e)
         {
             // The cell selection is turned into whole-row selection, with each row counted once.
             // The new-row line is skipped, so the menu item is enabled only when a data row is
@@ -2883,14 +2864,13 @@ namespace QuaneVan
                 try
                 {
                     // read the file
-                    List<string> filters = Singleton<DataMngr>.Instance.GetFilters(Properties.Settings.Default.FilterFilePath, true);
-                    string filename = string.Empty;
+                    List<string> filters = DataMngr.Instance.GetFilters(Properties.Settings.Default.FilterFilePath, true);
 
                     // add each row's file info to the filters list
                     int nrAdded = 0;
                     foreach (DataGridViewRow dgvr in grdResx.SelectedRows)
                     {
-                        filename = dgvr.Cells["File"].Value.ToString();
+                        string filename = dgvr.Cells["File"].Value.ToString();
                         if (!filters.Contains(filename))
                         {
                             filters.Add(filename);
@@ -2899,9 +2879,9 @@ namespace QuaneVan
                     }
 
                     // save it
-                    Singleton<DataMngr>.Instance.SaveFilters(Properties.Settings.Default.FilterFilePath, filters);
+                    DataMngr.Instance.SaveFilters(Properties.Settings.Default.FilterFilePath, filters);
 
-                    System.Windows.Forms.MessageBox.Show(this, string.Format("{0} files added to filters.", nrAdded), Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, string.Format("{0} files added to filters.", nrAdded), Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     // refresh the grid
                     ApplyFilters();
@@ -2911,12 +2891,12 @@ namespace QuaneVan
                     // Any failure while reading, changing or writing the filter list is logged,
                     // and the message names the first selected row's file.
                     log.Error("Error while adding file to filter", ex);
-                    System.Windows.Forms.MessageBox.Show(this, string.Format("Error while adding file '{0}' to filter. Please try again.", grdResx.SelectedRows[0].Cells["File"].Value), Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(this, string.Format("Error while adding file '{0}' to filter. Please try again.", grdResx.SelectedRows[0].Cells["File"].Value), Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(this, "Please select a single whole row in the grid first then try again.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(this, "Please select a single whole row in the grid first then try again.", Properties.Settings.Default.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
     }

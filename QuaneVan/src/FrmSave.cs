@@ -32,8 +32,7 @@ namespace QuaneVan
             {
                 // A new object is built from the current box text on every read, so each read
                 // reflects whatever the box holds at that moment.
-                ResxGroupData returnInfo = new ResxGroupData(txtResxGroupDir.Text, true);
-                return returnInfo;
+                return new ResxGroupData(txtResxGroupDir.Text, true);
             }
         }
 
@@ -45,8 +44,7 @@ namespace QuaneVan
         {
             get
             {
-                ResourceGroupData returnInfo = new ResourceGroupData(txtResourceGroupDir.Text, true);
-                return returnInfo;
+                return new ResourceGroupData(txtResourceGroupDir.Text, true);
             }
         }
 
@@ -60,8 +58,7 @@ namespace QuaneVan
             {
                 // Passes the separator's position in the combo, not its label. It is -1 when no
                 // item is selected.
-                CsvData returnInfo = new CsvData(txtCsvFileName.Text, chkCsvHeaders.Checked, comboSeparator.SelectedIndex);
-                return returnInfo;
+                return new CsvData(txtCsvFileName.Text, chkCsvHeaders.Checked, comboSeparator.SelectedIndex);
             }
         }
 
@@ -73,8 +70,7 @@ namespace QuaneVan
         {
             get
             {
-                XmlData returnInfo = new XmlData(txtXmlFileName.Text);
-                return returnInfo;
+                return new XmlData(txtXmlFileName.Text);
             }
         }
 
@@ -86,8 +82,7 @@ namespace QuaneVan
         {
             get
             {
-                AndroidGroupData returnInfo = new AndroidGroupData(txtAndroidGroupDir.Text, true);
-                return returnInfo;
+                return new AndroidGroupData(txtAndroidGroupDir.Text, true);
             }
         }
 
@@ -99,8 +94,7 @@ namespace QuaneVan
         {
             get
             {
-                BlackberryGroupData returnInfo = new BlackberryGroupData(txtBlackberryGroupDir.Text, true);
-                return returnInfo;
+                return new BlackberryGroupData(txtBlackberryGroupDir.Text, true);
             }
         }
 
@@ -166,7 +160,7 @@ namespace QuaneVan
             this.txtResourceGroupDir.Text = Properties.Settings.Default.FrmSave_ResourceGroupDir;
             this.txtCsvFileName.Text = Properties.Settings.Default.FrmSave_CsvPath;
             // The stored value is a position in the list built by FillSeparatorsCombo, so
-            // reordering CvsSeparatorLabels changes what an already saved index means.
+            // reordering CsvSeparatorLabels changes what an already saved index means.
             this.comboSeparator.SelectedIndex = Properties.Settings.Default.FrmSave_CvsSeparatorIndex;
             this.chkCsvHeaders.Checked = Properties.Settings.Default.FrmSave_CvsHeader;
             this.txtXmlFileName.Text = Properties.Settings.Default.FrmSave_XmlPath;
@@ -258,11 +252,11 @@ namespace QuaneVan
         /// </summary>
         private void FillSeparatorsCombo()
         {
-            // Clearing first means the items come only from CvsSeparatorLabels, not from the
+            // Clearing first means the items come only from CsvSeparatorLabels, not from the
             // designer, and a second call does not add them twice.
             this.comboSeparator.Items.Clear();
 
-            foreach (string separatorLabel in Utils.Enums.CvsSeparatorLabels)
+            foreach (string separatorLabel in Utils.Enums.CsvSeparatorLabels)
             {
                 this.comboSeparator.Items.Add(separatorLabel);
             }
@@ -367,7 +361,7 @@ namespace QuaneVan
                     // The overwrite question is asked here rather than by SaveFileDialog, whose
                     // OverwritePrompt is off, so it also covers paths typed by hand.
                     // MessageBox.Show runs only when the file exists, because && short-circuits.
-                    if (csvId.Exists && MessageBox.Show(this, string.Format("File '{0}' already exists. Override?", this.txtCsvFileName.Text), QuaneVan.Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
+                    if (csvId.Exists && MessageBox.Show(this, string.Format("File '{0}' already exists. Override?", this.txtCsvFileName.Text), QuaneVan.Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     {
                         this.txtCsvFileName.Focus();
                         // Returning leaves DialogResult unset, so the form stays open with the
@@ -391,7 +385,7 @@ namespace QuaneVan
                     this.errorProviderSave.SetError(this.txtXmlFileName, string.Empty);
                     FileInfo xmlId = new FileInfo(this.txtXmlFileName.Text);
 
-                    if (xmlId.Exists && MessageBox.Show(this, string.Format("File '{0}' already exists. Override?", this.txtXmlFileName.Text), QuaneVan.Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != System.Windows.Forms.DialogResult.Yes)
+                    if (xmlId.Exists && MessageBox.Show(this, string.Format("File '{0}' already exists. Override?", this.txtXmlFileName.Text), QuaneVan.Properties.Settings.Default.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     {
                         this.txtXmlFileName.Focus();
                         return;

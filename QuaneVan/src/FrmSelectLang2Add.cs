@@ -53,7 +53,7 @@ namespace QuaneVan
             dataTable.Columns.Add("Language");
 
             // Filtrovat jazyky
-            System.Collections.Generic.IEnumerable<CultureInfo> cultures = null;
+            IEnumerable<CultureInfo> cultures = null;
             if (rbAll.Checked)
             {
                 cultures = CultureInfo.GetCultures(CultureTypes.AllCultures);
@@ -134,8 +134,7 @@ namespace QuaneVan
             if (txtNameFilter.Text.Length > 0)
             {
                 // The filter matches the text anywhere in either the code or the display name.
-                var filter = string.Format("({0} LIKE '%{2}%') OR ({1} LIKE '%{2}%')", "Code", "Language", EscapeLikeValue(txtNameFilter.Text));
-                dataView.RowFilter = filter;
+                dataView.RowFilter = string.Format("({0} LIKE '%{2}%') OR ({1} LIKE '%{2}%')", "Code", "Language", EscapeLikeValue(txtNameFilter.Text));
             }
             else
             {
@@ -199,7 +198,7 @@ namespace QuaneVan
             UpdateValues();
         }
 
-        private void txtCodeFilter_TextChanged(object sender, EventArgs e)
+        private void txtNameFilter_TextChanged(object sender, EventArgs e)
         {
             Filter();
             UpdateValues();
@@ -255,7 +254,7 @@ namespace QuaneVan
 
         #endregion
 
-        #region P R O P E R T I E S
+        #region Properties
 
         public DataTable DataSource { get; set; }
 
@@ -401,7 +400,7 @@ namespace QuaneVan
             txtNameFilter.Name = "txtNameFilter";
             txtNameFilter.Size = new Size(348, 20);
             txtNameFilter.TabIndex = 0;
-            txtNameFilter.TextChanged += new EventHandler(txtCodeFilter_TextChanged);
+            txtNameFilter.TextChanged += new EventHandler(txtNameFilter_TextChanged);
             // 
             // chkCopyDefault
             // 

@@ -34,7 +34,7 @@ namespace QuaneVan.Tests
         {
             // One file saved again with each separator, as the Save dialog keeps its path.
             var file = Path.Combine(NewDir(), "data.csv");
-            foreach (var sep in Enums.CvsSeparators)
+            foreach (var sep in Enums.CsvSeparators)
             {
                 var table = new DataTable();
                 table.Columns.Add("Nr", typeof(int));

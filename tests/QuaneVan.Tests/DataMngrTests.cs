@@ -31,7 +31,7 @@ namespace QuaneVan.Tests
         public void FiltersFileIsCreatedWhenMissingAndKeepsWhatIsSaved()
         {
             var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
-            var data = Singleton<DataMngr>.Instance;
+            var data = DataMngr.Instance;
 
             Assert.Empty(data.GetFilters(path, true));
             Assert.True(File.Exists(path));

@@ -184,7 +184,7 @@ namespace QuaneVan.Tests
                     Ui.Get<Button>(d, "btnOk").PerformClick();
                 });
                 Ui.Click(frm, "filtersToolStripMenuItem_Click");
-                Assert.Equal(new[] { "b.resx" }, Singleton<DataMngr>.Instance.GetFilters(path, false));
+                Assert.Equal(new[] { "b.resx" }, DataMngr.Instance.GetFilters(path, false));
 
                 Ui.Click(frm, "enableFiltersToolStripMenuItem_Click");
                 Assert.Empty(Ui.Data(frm).Select("File = 'b.resx'"));
@@ -202,7 +202,7 @@ namespace QuaneVan.Tests
                     d.DialogResult = DialogResult.Cancel;
                 });
                 Ui.Click(frm, "filtersToolStripMenuItem_Click");
-                Assert.Equal(new[] { "b.resx" }, Singleton<DataMngr>.Instance.GetFilters(path, false));
+                Assert.Equal(new[] { "b.resx" }, DataMngr.Instance.GetFilters(path, false));
             }
             File.Delete(path);
         }

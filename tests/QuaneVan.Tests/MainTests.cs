@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using QuaneVan.Business.Managers;
 using Xunit;
 
 namespace QuaneVan.Tests
@@ -80,7 +81,7 @@ namespace QuaneVan.Tests
                 Ui.Bind(frm, table);
                 // The current cell stands on the row the filters take away.
                 Ui.Grid(frm).CurrentCell = Ui.Grid(frm).Rows[1].Cells["Key"];
-                QuaneVan.Utils.Singleton<QuaneVan.Business.Managers.DataMngr>.Instance.SaveFilters("Filters.xml", new System.Collections.Generic.List<string> { "Hidden.resx" });
+                DataMngr.Instance.SaveFilters("Filters.xml", new System.Collections.Generic.List<string> { "Hidden.resx" });
                 Ui.Click(frm, "enableFiltersToolStripMenuItem_Click");
 
                 Ui.AnswerMessage(DialogResult.Yes);
@@ -109,7 +110,7 @@ namespace QuaneVan.Tests
                 Ui.AnswerMessage(DialogResult.OK, f => message = Ui.Get<string>(f, "msgbox_text"));
                 Ui.Click(frm, "addToIgnoreListToolStripMenuItem_Click");
                 Assert.Equal("1 files added to filters.", message);
-                Assert.Equal(new[] { "Hidden.resx" }, QuaneVan.Utils.Singleton<QuaneVan.Business.Managers.DataMngr>.Instance.GetFilters("Filters.xml", false));
+                Assert.Equal(new[] { "Hidden.resx" }, DataMngr.Instance.GetFilters("Filters.xml", false));
 
                 Ui.Click(frm, "enableFiltersToolStripMenuItem_Click");
                 Assert.Equal(new[] { "Strings.resx" }, Ui.Data(frm).Rows.Cast<DataRow>().Select(r => r["File"].ToString()));

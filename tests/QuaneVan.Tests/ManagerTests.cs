@@ -113,14 +113,14 @@ namespace QuaneVan.Tests
             File.WriteAllText(In("values-fr-rFR", "strings.xml"), "<resources><plurals name=\"apples\"><item quantity=\"other\">%d pommes</item></plurals></resources>");
             File.WriteAllText(In("values-land", "strings.xml"), "<resources><string name=\"hi\">Landscape</string></resources>");
 
-            var table = Singleton<AndroidManager>.Instance.LoadAllAndroidTextResourceXml(In(), false);
+            var table = AndroidManager.Instance.LoadAllAndroidTextResourceXml(In(), false);
             Assert.Equal("1,.,strings.xml,hi,Hi, | 2,.,strings.xml,apples[one],1 apple, | 3,.,strings.xml,apples[other],%d apples,%d pommes", Rows(table));
             Assert.Equal("apples", ResxMngr.Instance.GetKey("apples[other]"));
             Assert.Equal("hi", ResxMngr.Instance.GetKey("hi"));
 
-            Assert.True(Singleton<AndroidManager>.Instance.SaveAndroidGroup(table, Path.Combine(dir, "out")));
+            Assert.True(AndroidManager.Instance.SaveAndroidGroup(table, Path.Combine(dir, "out")));
             Assert.True(File.Exists(Path.Combine(dir, "out", "values-fr-rFR", "strings.xml")));
-            Assert.Equal(Rows(table), Rows(Singleton<AndroidManager>.Instance.LoadAllAndroidTextResourceXml(Path.Combine(dir, "out"), false)));
+            Assert.Equal(Rows(table), Rows(AndroidManager.Instance.LoadAllAndroidTextResourceXml(Path.Combine(dir, "out"), false)));
             // Saved as another format, the files take that format's extension.
             Assert.True(ResxMngr.Instance.SaveResxGroup(table, Path.Combine(dir, "resx")));
             Assert.Equal(Rows(table).Replace("strings.xml", "strings.resx"), Rows(ResxMngr.Instance.LoadAllResxData(Path.Combine(dir, "resx"), false)));
@@ -131,7 +131,7 @@ namespace QuaneVan.Tests
         {
             Assert.Equal(0, ResxMngr.Instance.LoadAllResxData(In("sub"), true).Rows.Count);
             Assert.Equal(0, ResourceMngr.Instance.LoadAllResourceData(In("sub"), true).Rows.Count);
-            Assert.Equal(0, Singleton<AndroidManager>.Instance.LoadAllAndroidTextResourceXml(In("sub"), true).Rows.Count);
+            Assert.Equal(0, AndroidManager.Instance.LoadAllAndroidTextResourceXml(In("sub"), true).Rows.Count);
 
             File.WriteAllText(In("Broken.resx"), "not xml");
             Assert.Null(ResxMngr.Instance.LoadAllResxData(In(), false));

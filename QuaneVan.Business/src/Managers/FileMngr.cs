@@ -125,7 +125,7 @@ namespace QuaneVan.Business.Managers
 
             // Trimming happens before the directory part is dropped, so surrounding spaces never
             // end up in the name.
-            string pureName = (Instance.ExtractFileName(fileName.Trim()));
+            string pureName = ExtractFileName(fileName.Trim());
 
             if (pureName.IndexOf(".") == -1)
                 return pureName;						// No file extension

@@ -3,7 +3,7 @@ using System;
 namespace QuaneVan.Utils.FileData
 {
 	/// <summary>
-	/// Describes a CSV file; SeparatorIndex selects from Enums.CvsSeparators, e.g. 1 means
+	/// Describes a CSV file; SeparatorIndex selects from Enums.CsvSeparators, e.g. 1 means
 	/// semicolon.
 	/// </summary>
 	public class CsvData

@@ -15,7 +15,7 @@ namespace QuaneVan.Contracts {
         static void Main() {
             bool bypass = false;
 
-            var args = System.Environment.GetCommandLineArgs();
+            var args = Environment.GetCommandLineArgs();
             bool run = true;
 
             foreach (var a in args) {
@@ -24,11 +24,11 @@ namespace QuaneVan.Contracts {
                     // Clearing run skips all startup below; the loop keeps going, so several /u
                     // switches each start msiexec.
                     run = false;
-                    string winFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.System);
+                    string winFolder = Environment.GetFolderPath(Environment.SpecialFolder.System);
                     // Only the part after the first '=' is used, with quotes stripped, so a path
                     // cannot close the quoted argument early; "/u=C:\a\b.msi" runs msiexec /i
                     // "C:\a\b.msi".
-                    var start = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(winFolder, "msiexec.exe"),"/i \""+ opt[1].Replace("\"", string.Empty) + "\"" );
+                    var start = new System.Diagnostics.ProcessStartInfo(Path.Combine(winFolder, "msiexec.exe"),"/i \""+ opt[1].Replace("\"", string.Empty) + "\"" );
                     System.Diagnostics.Process.Start(start);
                     Application.Exit();
                 }
