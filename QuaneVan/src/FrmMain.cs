@@ -2132,7 +2132,6 @@ namespace QuaneVan
             {
                 grdResx.DataSource = null;
                 int cnt = tempTable.Rows.Count - 1;
-                int progress = 0;
 				
 				DataRow[] rows = new DataRow[tempTable.Rows.Count];
 				tempTable.Rows.CopyTo(rows, 0);
@@ -2146,7 +2145,7 @@ namespace QuaneVan
 
                     // This uses the same 0→100 formula as RemoveEmptyRows. Example: cnt = 2 gives
                     // 0, 50, 100.
-                    progress = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
+                    int progress = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
                     bgWorkerMain.ReportProgress(progress);
                 }
 
@@ -2227,7 +2226,6 @@ namespace QuaneVan
             List<string> selectedKeys = (List<string>)e.Argument;
 
             int cnt = tempTable.Rows.Count - 1;
-            int progress = 0;
 
 			DataRow[] rows = new DataRow[tempTable.Rows.Count];
 			tempTable.Rows.CopyTo(rows, 0);
@@ -2240,7 +2238,7 @@ namespace QuaneVan
                     tempTable.Rows[i].Delete();
                 }
 
-                progress = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
+                int progress = (cnt > 0) ? 100 - (int)(i / (double)cnt * 100) : 100;
                 bgWorkerMain.ReportProgress(progress);
             }
 
@@ -2346,7 +2344,6 @@ namespace QuaneVan
             // 75, 100. With no rows the loop never runs, so there is no division by zero.
             int rowCount = tempTable.Rows.Count;
             int indexProcessed = 0;
-            int progress = 0;
             
 			DataRow[] rows = new DataRow[tempTable.Rows.Count];
 			tempTable.Rows.CopyTo(rows, 0);
@@ -2362,7 +2359,7 @@ namespace QuaneVan
 				}
 				indexProcessed++;
 
-				progress = (int)((indexProcessed / (double)rowCount) * 100);
+				int progress = (int)((indexProcessed / (double)rowCount) * 100);
 
 				bgWorkerMain.ReportProgress(progress);
 			}
@@ -2451,7 +2448,6 @@ namespace QuaneVan
                 }
 
                 List<string> cultures = GetCultures(dataTable);
-                int progress = 0;
 
 				for (int i = 0; i < dataTable.Rows.Count; i++)
 				{
@@ -2468,7 +2464,7 @@ namespace QuaneVan
 						}
 					}
 
-					progress = (int)((i + 1) / (double)dataTable.Rows.Count * 100);
+					int progress = (int)((i + 1) / (double)dataTable.Rows.Count * 100);
 					bgWorkerMain.ReportProgress(progress);
 				}
 			}

@@ -123,7 +123,7 @@ namespace QuaneVan.Tests
         public void LoadPatchAfterARowWasDeletedInTheGridPatchesTheRest()
         {
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xml");
-            QuaneVan.Business.Managers.XmlMngr.Instance.SaveXml(Table("Save", "Sichern", "Open", "Öffnen"), path);
+            XmlMngr.Instance.SaveXml(Table("Save", "Sichern", "Open", "Öffnen"), path);
             using (var frm = Ui.OpenMain())
             {
                 Ui.Bind(frm, Table("Save", "Speichern", "Open", "Offnen"));
@@ -271,7 +271,7 @@ namespace QuaneVan.Tests
                 Ui.Click(frm, "saveAsMenuItem_Click");
             }
 
-            var saved = QuaneVan.Business.Managers.XmlMngr.Instance.ReadXml(path);
+            var saved = XmlMngr.Instance.ReadXml(path);
             System.IO.File.Delete(path);
             Assert.Equal(typeof(int), saved.Columns["Nr"].DataType);
             Assert.Equal("Speichern", saved.Rows[0]["de"]);
